@@ -1,0 +1,58 @@
+/// <summary>
+/// Each enabled axis moves in world space at the same speed per second. With all three on and speed
+/// 2, the object moves 2 per second on each axis, about 3.46 overall.
+/// </summary>
+[System.Serializable]
+public class Move : UnityEngine.MonoBehaviour
+{
+    public bool PosX;
+    public bool PosY;
+    public bool PosZ;
+    public float speed;
+
+    public virtual void Update()
+    {
+    }
+
+    /// <summary>
+    /// This runs in LateUpdate, after every Update of the frame has finished.
+    /// </summary>
+    public virtual void LateUpdate()
+    {
+        if (PosX)
+            PositionX();
+
+        if (PosY)
+            PositionY();
+
+        if (PosZ)
+            PositionZ();
+    }
+
+    public virtual void PositionX()
+    {
+        float newX;
+        newX = transform.position.x + UnityEngine.Time.deltaTime * speed;
+        UnityEngine.Vector3 position = transform.position;
+        position.x = newX;
+        transform.position = position;
+    }
+
+    public virtual void PositionY()
+    {
+        float newY;
+        newY = transform.position.y + UnityEngine.Time.deltaTime * speed;
+        UnityEngine.Vector3 position = transform.position;
+        position.y = newY;
+        transform.position = position;
+    }
+
+    public virtual void PositionZ()
+    {
+        float newZ;
+        newZ = transform.position.z + UnityEngine.Time.deltaTime * speed;
+        UnityEngine.Vector3 position = transform.position;
+        position.z = newZ;
+        transform.position = position;
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class TalratorMode : MonoBehaviour
+{
+    [NonSerialized]
+    public static bool choiceMode;
+
+
+    public void StoryMode()
+    {
+        choiceMode = false;
+    }
+
+    public void FlyingMode()
+    {
+        choiceMode = true;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ao : MonoBehaviour {
+    public float t;
+
+
+	// Use this for initialization
+	public virtual void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	public virtual void Update () {
+	}
+
+	/// <summary>
+	/// Scale grows by elapsed time on both axes with no upper bound while this keeps being called.
+	/// </summary>
+	public virtual void YumFlash () {
+		t += Time.deltaTime;
+		float val = t;
+		var scale = transform.localScale;
+		scale.x = val;
+		transform.localScale = scale;
+		val = t;
+		scale = transform.localScale;
+		scale.y = val;
+		transform.localScale = scale;
+	}
+}

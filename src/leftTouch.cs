@@ -1,0 +1,12 @@
+using UnityEngine;
+
+[System.Serializable]
+public class leftTouch : MonoBehaviour {
+
+
+	/// <summary>
+	/// Empty.
+	/// </summary>
+	public virtual void Update () {
+	}
+}

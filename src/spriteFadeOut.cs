@@ -1,0 +1,34 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+[ExecuteInEditMode]
+public class spriteFadeOut : MonoBehaviour
+{
+	public SpriteRenderer sprite;
+	public editorTwo editor;
+	public int startTime;
+	public float duration;
+	[HideInInspector]
+	public float fade = 0;
+	public float speed;
+
+
+
+	public virtual void Update ()
+	{
+		//start fade when key frame is activated
+		
+		sprite = GetComponent<SpriteRenderer>();
+		
+		// Uses last frame's fade: fade 0 is opaque, fade 1 is invisible.
+		float val1 = -fade + 1;
+		Color temp;
+		temp = sprite.color;
+		temp.a = val1;	
+		sprite.color = temp;
+		
+		// startTime 5, speed 2 and runtime 6 give fade 0.5.
+		fade = (editor.runtime - startTime) / speed;
+	}
+}

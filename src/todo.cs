@@ -1,0 +1,10 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Empty component: attaching it adds no behaviour.
+/// </summary>
+[System.Serializable]
+public class todo : MonoBehaviour
+{
+}
