@@ -1,0 +1,7 @@
+/// <summary>
+/// The frog of the two-player mode; it flies as RabbitTandem does.
+/// </summary>
+[System.Serializable]
+public class FrogTandem : RabbitTandem
+{
+}
