@@ -8,7 +8,7 @@ public class FadeInUI : MonoBehaviour
 {
     public Image image;
 
-    public virtual IEnumerator Main()
+    public virtual IEnumerator Start()
     {
         // Alpha is game time divided by three, so it reaches 1 three seconds after game start, not
         // after this starts.

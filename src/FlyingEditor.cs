@@ -55,6 +55,7 @@ public class FlyingEditor : MonoBehaviour
 
     public virtual void Start()
     {
+        thisLevel = SceneManager.GetActiveScene().buildIndex;
     }
 
     public virtual void Update()

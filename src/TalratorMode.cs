@@ -11,12 +11,12 @@ public class TalratorMode : MonoBehaviour
 
     public void StoryMode()
     {
-        choiceMode = false;
+        UISceneLoader.choiceMode = false;
     }
 
     public void FlyingMode()
     {
-        choiceMode = true;
+        UISceneLoader.choiceMode = true;
     }
 
     public virtual void Main()

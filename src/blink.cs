@@ -27,7 +27,7 @@ public class blink : MonoBehaviour {
 		}
 	}
 
-	public virtual void Main () {
+	public virtual void Start () {
 		// Started by name, so the name must match the coroutine; 10000 seconds keeps it running
 		// for practically the whole session.
 		StartCoroutine("Blink", 10000);

@@ -170,7 +170,7 @@ namespace UnityEngine
                     if (f.GetValue(c) != null || f.IsInitOnly) continue;
                     if (f.FieldType.IsArray) f.SetValue(c, Array.CreateInstance(f.FieldType.GetElementType(), 0));
                     else if (f.FieldType == typeof(Events.UnityEvent) || f.FieldType == typeof(AnimationCurve) || f.FieldType == typeof(Gradient))
-                        f.SetValue(c, Activator.CreateInstance(f.FieldType));
+                        f.SetValue(c, Activator.CreateInstance(f.FieldType, f.FieldType == typeof(AnimationCurve) ? new object[] { new Keyframe[0] } : null));
                 }
         }
     }
