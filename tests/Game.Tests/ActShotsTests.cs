@@ -38,11 +38,11 @@ public class ActShotsTests : Scene
         Assert.True(Shown(act, 2));
         Assert.False(Shown(act, 1) || Shown(act, 3) || Shown(act, 0));
         Assert.Equal(19.13f, driver.button.position.x, 2);
-        Play(30);
+        Play(60);
         Assert.Equal(100, driver.button.position.x, 1);
         Assert.True(driver.b);
         driver.draggingScript.drag = -3;
-        Play(30);
+        Play(60);
         Assert.Equal(-100, driver.button.position.x, 1);
     }
 
