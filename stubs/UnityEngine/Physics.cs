@@ -89,7 +89,7 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Each fixed step integrates force, gravity and drag into velocity and velocity into position.</summary>
+    /// <summary>Each fixed step integrates force, gravity and drag into velocity and velocity into position; torque turns it, at most 7 radians a second.</summary>
     public class Rigidbody : Component
     {
         public Vector3 velocity;
@@ -112,6 +112,7 @@ namespace UnityEngine
                 velocity *= Mathf.Clamp01(1 - drag * dt);
                 transform.position += velocity * dt;
                 angularVelocity = (angularVelocity + torque / mass * dt) * Mathf.Clamp01(1 - 0.05f * dt);
+                if (angularVelocity.magnitude > 7) angularVelocity = angularVelocity.normalized * 7;
                 float deg = angularVelocity.magnitude * dt * Mathf.Rad2Deg;
                 if (deg > 0)
                 {
