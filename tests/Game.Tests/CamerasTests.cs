@@ -21,7 +21,7 @@ public class CamerasTests : Scene
         Assert.Equal(105, follow.transform.position.x, 1);
         Assert.Equal(25, follow.currentHeight, 1);
         Assert.True(Faces(follow, frog) && Faces(smooth, frog) && Faces(custom, frog));
-        Assert.True(Vector3.Distance(new Vector3(100, 25, -10), smooth.transform.position) < 0.01f);
+        Near(new Vector3(100, 25, -10), smooth.transform.position);
         Assert.Equal(100, custom.transform.position.x, 1);
         Assert.Equal(-20, custom.transform.position.z);
         Assert.Equal(103, target.transform.position.x, 1);

@@ -38,6 +38,9 @@ public abstract class Scene : IDisposable
         for (int i = 0; i < frames; i++) Host.Frame(seconds);
     }
 
+    protected static void Near(Vector3 expected, Vector3 actual) =>
+        Assert.True(Vector3.Distance(expected, actual) < 1e-3f, $"expected {expected}, got {actual}");
+
     protected static AnimationCurve Curve(params float[] timeValue)
     {
         var keys = new Keyframe[timeValue.Length / 2];
