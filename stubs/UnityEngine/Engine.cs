@@ -67,9 +67,8 @@ namespace UnityEngine
     }
 
     public class Light : Behaviour { public Color color = Color.white; public float intensity = 1; }
-    public class Renderer : Component { }
     public class Sprite : Object { }
-    public class SpriteRenderer : Renderer { public Color color = Color.white; public Sprite sprite; }
+    public class SpriteRenderer : Component { public Color color = Color.white; public Sprite sprite; }
 
     public class Material : Object
     {
@@ -81,7 +80,7 @@ namespace UnityEngine
 
     public class TextMesh : Component { public string text; public Color color = Color.white; }
 
-    public class SkinnedMeshRenderer : Renderer
+    public class SkinnedMeshRenderer : Component
     {
         readonly Dictionary<int, float> weights = new Dictionary<int, float>();
         public void SetBlendShapeWeight(int index, float value) => weights[index] = value;
@@ -159,7 +158,7 @@ namespace UnityEngine
         public static void OpenURL(string url) => Console.WriteLine("OpenURL " + url);
     }
 
-    public enum FullScreenMovieControlMode { Full = 0, Minimal = 1, CancelOnInput = 2, Hidden = 3 }
+    public enum FullScreenMovieControlMode { Hidden = 3 }
 
     public static class Handheld
     {

@@ -18,7 +18,6 @@ namespace UnityEngine
         public override bool Equals(object o) => o is Object u ? this == u : o is null && Gone(this);
         public override int GetHashCode() => base.GetHashCode();
 
-        public static void Destroy(Object obj) => Destroy(obj, 0);
         public static void Destroy(Object obj, float t)
         {
             if (!Gone(obj)) Host.destroys.Add((obj, Time.time + t));
@@ -65,7 +64,6 @@ namespace UnityEngine
         public Transform transform { get; internal set; }
         internal readonly List<Component> components = new List<Component>();
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -74,8 +72,6 @@ namespace UnityEngine
             Host.objects.Add(this);
         }
 
-        public GameObject gameObject => this;
-        public bool activeInHierarchy => activeSelf;
 
         public void SetActive(bool value)
         {
@@ -130,7 +126,7 @@ namespace UnityEngine
         Quaternion rot = Quaternion.identity;
         public Vector3 localScale = new Vector3(1, 1, 1);
         public Quaternion rotation { get => rot; set => rot = value.Normalized(); }
-        public Vector3 eulerAngles { get => rot.eulerAngles; set => rot = Quaternion.Euler(value); }
+        public Vector3 eulerAngles { get => rot.eulerAngles; set => rot = Quaternion.Euler(value.x, value.y, value.z); }
         public Vector3 localPosition { get => position; set => position = value; }
         public Quaternion localRotation { get => rotation; set => rotation = value; }
         public Vector3 localEulerAngles { get => eulerAngles; set => eulerAngles = value; }

@@ -95,7 +95,6 @@ namespace UnityEngine
         public Vector3 velocity;
         public float drag;
         public bool isKinematic;
-        public float mass = 1;
         Vector3 force, torque, angularVelocity;
 
         public Quaternion rotation { get => transform.rotation; set => transform.rotation = value; }
@@ -108,10 +107,10 @@ namespace UnityEngine
         {
             if (!isKinematic)
             {
-                velocity += (force / mass + new Vector3(0, -9.81f, 0)) * dt;
+                velocity += (force + new Vector3(0, -9.81f, 0)) * dt;
                 velocity *= Mathf.Clamp01(1 - drag * dt);
                 transform.position += velocity * dt;
-                angularVelocity = (angularVelocity + torque / mass * dt) * Mathf.Clamp01(1 - 0.05f * dt);
+                angularVelocity = (angularVelocity + torque * dt) * Mathf.Clamp01(1 - 0.05f * dt);
                 if (angularVelocity.magnitude > 7) angularVelocity = angularVelocity.normalized * 7;
                 float deg = angularVelocity.magnitude * dt * Mathf.Rad2Deg;
                 if (deg > 0)

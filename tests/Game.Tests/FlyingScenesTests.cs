@@ -5,7 +5,7 @@ using Xunit;
 /// <summary>J17: a flying level's scene, sky colour and sun follow its settings and the frog.</summary>
 public class FlyingScenesTests : Scene
 {
-    static readonly Color red = new Color(1, 0, 0);
+    static readonly Color red = new Color(1, 0, 0, 1);
 
     static T Sky<T>(GameObject frog) where T : Component, new()
     {
