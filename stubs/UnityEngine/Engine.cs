@@ -32,10 +32,9 @@ namespace UnityEngine
     /// <summary>Perspective, field of view 60, on a 1920 × 1080 screen; looks along its local +z.</summary>
     public class Camera : Behaviour
     {
-        public float fieldOfView = 60;
         public Color backgroundColor;
         const float W = 1920, H = 1080;
-        float Tan => MathF.Tan(fieldOfView * Mathf.Deg2Rad / 2);
+        static readonly float Tan = MathF.Tan(30 * Mathf.Deg2Rad);
 
         public static Camera main
         {
@@ -199,7 +198,7 @@ namespace UnityEngine.Audio
 {
     public class AudioMixerSnapshot : Object
     {
-        public AudioMixer audioMixer { get; internal set; }
+        internal AudioMixer audioMixer;
         /// <summary>Makes this its mixer's current snapshot.</summary>
         public void TransitionTo(float timeToReach) => audioMixer.current = this;
     }

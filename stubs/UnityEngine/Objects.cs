@@ -114,7 +114,6 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         internal bool awoken, started;
         public Transform transform => gameObject.transform;
-        public string tag => gameObject.tag;
         public T GetComponent<T>() => gameObject.GetComponent<T>();
         public Component GetComponent(Type type) => gameObject.GetComponent(type);
     }

@@ -10,7 +10,6 @@ namespace UnityEngine
     /// <summary>A box from the object's position and scale.</summary>
     public class Collider : Component
     {
-        public bool enabled = true;
         internal virtual float Hit(Ray ray)
         {
             Vector3 c = transform.position, h = transform.localScale / 2;
@@ -78,7 +77,7 @@ namespace UnityEngine
             foreach (var go in Host.objects)
                 if (go.activeSelf && !go.destroyed && (layerMask & (1 << go.layer)) != 0)
                     foreach (var c in go.components)
-                        if (c is Collider col && col.enabled && !col.destroyed)
+                        if (c is Collider col && !col.destroyed)
                         {
                             float t = col.Hit(ray);
                             if (t >= 0 && t <= bestT) { best = col; bestT = t; }
