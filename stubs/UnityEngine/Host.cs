@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: the host's part, what Unity's player does for a scene. It plays
 // frames (Awake, OnEnable, Start, FixedUpdate with physics, Update, Invokes and coroutines,
-// LateUpdate, destroys) and takes the input for the next frame.
+// LateUpdate, destroys) and takes the input for the next frame. A script's error is written to
+// standard error and the frame goes on; a coroutine that throws ends.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -123,7 +124,10 @@ namespace UnityEngine
 
         static void Step(Routine r)
         {
-            if (!r.it.MoveNext()) { r.handle.done = true; routines.Remove(r); return; }
+            bool more;
+            try { more = r.it.MoveNext(); }
+            catch (Exception e) { Console.Error.WriteLine(e); more = false; }
+            if (!more) { r.handle.done = true; routines.Remove(r); return; }
             r.wait = r.it.Current is IEnumerator inner ? Start(r.owner, inner) : r.it.Current;
             if (r.wait is WaitForSeconds w) r.until = Time.time + w.seconds;
             r.yielded = frame;
@@ -152,13 +156,15 @@ namespace UnityEngine
             return null;
         }
 
-        /// <summary>Calls a message by name, public or not, with the argument where the method takes one.</summary>
+        /// <summary>Calls a message by name, public or not, with the argument where the method takes one. What
+        /// the script throws goes to standard error, as Unity writes it to its console, and the frame goes on.</summary>
         internal static object Call(Behaviour b, string name, object arg = null)
         {
             var one = arg != null ? Find(b.GetType(), name, 1) : null;
             var m = one ?? Find(b.GetType(), name, 0);
             if (m == null) return null;
-            return m.Invoke(b, BindingFlags.DoNotWrapExceptions, null, m == one ? new[] { arg } : null, null);
+            try { return m.Invoke(b, BindingFlags.DoNotWrapExceptions, null, m == one ? new[] { arg } : null, null); }
+            catch (Exception e) { Console.Error.WriteLine(e); return null; }
         }
 
         /// <summary>Fills the fields Unity's serializer never leaves null: events, curves, gradients, arrays.</summary>
