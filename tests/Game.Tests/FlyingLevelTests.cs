@@ -25,22 +25,23 @@ public class FlyingLevelTests : Scene
     public void TheFirstPressStartsFlyingAndRunningOutOfFoodReloadsTheLevel()
     {
         SceneManager.LoadScene(3);
-        var frog = MakeFrog(0, 20);
+        var frog = MakeFrog(0, 20); frog.bugs = 0.3f;
         var editor = Level(frog);
-        Play(5, 0.1f);
+        Play(30, 0.1f);
         Assert.Equal(Mode.cinematicBeginning, editor.mode);
+        Assert.Equal(0, noFood);
         frog.PointerDown();
         Play(2, 0.1f);
-        frog.PointerUp();
         Assert.Equal(Mode.flying, editor.mode);
         Assert.Equal(1, started);
         Assert.Equal(frog.transform.position.x, editor.frogX);
 
-        frog.bugs = 0;
-        Play(40, 0.1f);
+        Play(17, 0.1f);
+        Assert.Equal(0, noFood);
+        Play(3, 0.1f);
         Assert.Equal(1, noFood);
         Assert.Equal(0, editor.screenFader.color.a);
-        Play(15, 0.1f);
+        Play(55, 0.1f);
         Assert.Equal(3, SceneManager.GetActiveScene().buildIndex);
         Assert.False(editor);
         Assert.Equal(1, started);
