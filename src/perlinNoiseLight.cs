@@ -16,6 +16,6 @@ public class perlinNoiseLight : MonoBehaviour
 	public virtual void Update ()
 	{
 		// Intensity stays within roughly 0..1, the range of Mathf.PerlinNoise.
-		sun.intensity = Mathf.PerlinNoise (Time.deltaTime / 5, Time.deltaTime / 5);
+		sun.intensity = Mathf.PerlinNoise (Time.time / 5, Time.time / 5);
 	}
 }

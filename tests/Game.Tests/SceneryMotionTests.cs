@@ -75,9 +75,12 @@ public class SceneryMotionTests : Scene
         Assert.InRange(sway.transform.localPosition.x, -0.5f, 0.5f);
         Assert.InRange(sway.transform.localPosition.y, -2, 2);
         Assert.NotEqual(0, sway.transform.localPosition.y);
-        Assert.Equal(Mathf.PerlinNoise(0.02f, 0.02f), light.sun.intensity);
+        float glow = light.sun.intensity;
         Assert.Equal(flicker.noise / 100, flicker.sprite.color.a, 5);
         Assert.Equal(2 + flicker.noise, flicker.transform.localScale.x, 5);
+        Play(30, 0.1f);
+        Assert.InRange(light.sun.intensity, 0, 1);
+        Assert.NotEqual(glow, light.sun.intensity, 1);
     }
 
     [Fact]
