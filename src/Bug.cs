@@ -70,8 +70,8 @@ public class Bug : MonoBehaviour {
 		posTransfrom.z = temp;
 		this.transform.eulerAngles = posTransfrom;
 
-		// x speed equals seconds since start, so it grows without limit.
-		temp = Time.time;
+		// x speed is random1, 1 to 10 once Rand has run, so each bug keeps its own pace.
+		temp = random1;
 		Vector3 posRB = rb.velocity;
 		posRB.x = temp;
 		rb.velocity = posRB;

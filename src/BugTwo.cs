@@ -46,8 +46,8 @@ public class BugTwo : MonoBehaviour {
 		
 	} 
 	void OnTriggerEnter(Collider other){
-		// Counts only if bugs is already above zero; from zero these are never eaten.
-		if (other.gameObject.tag == "MouthTrigger" && frogScript.bugs >0){
+		// Counts only while bugs is not below zero, so a frog with none can still eat.
+		if (other.gameObject.tag == "MouthTrigger" && frogScript.bugs >=0){
 			frogScript.bugs = frogScript.bugs +1;
 			float temp = this.transform.position.x + Random.Range(45, 100);
 			Vector3 posTransfrom = this.transform.position;

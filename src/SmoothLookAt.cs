@@ -41,13 +41,13 @@ public class SmoothLookAt : MonoBehaviour
 	public void Bugs()
 	{
 	    Quaternion rotation = Quaternion.LookRotation(targetBUGS.position - transform.position, up);
-	    // Slerp clamps its fraction to 1, so a damping of 1 or more turns fully in one frame.
-	    transform.rotation = Quaternion.Slerp(transform.rotation, rotation, damping);
+	    // Turns damping times the frame's seconds of the way, so the head eases toward the target.
+	    transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * damping);
 	}
 
 	public void Casual()
 	{
 	   Quaternion rotation2 = Quaternion.LookRotation(targetCASUAL.position - transform.position, up);
-	   transform.rotation = Quaternion.Slerp(transform.rotation, rotation2, damping);
+	   transform.rotation = Quaternion.Slerp(transform.rotation, rotation2, Time.deltaTime * damping);
 	}
 }

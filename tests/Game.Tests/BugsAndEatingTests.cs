@@ -34,6 +34,8 @@ public class BugsAndEatingTests : Scene
 
         head.gameObject.SendMessage("OnTriggerEnter", bugCollider);
         Play(1);
+        Assert.InRange(Facing(look).x, 0.1f, 0.5f);
+        Play(60);
         Assert.Equal(1, Facing(look).x, 3);
 
         mouth.gameObject.SendMessage("OnTriggerEnter", bugCollider);
@@ -43,7 +45,7 @@ public class BugsAndEatingTests : Scene
         Assert.Equal(1, mouth.jaw);
         Assert.True(flash.transform.localScale.x > 0);
         head.gameObject.SendMessage("OnTriggerExit", bugCollider);
-        Play(15);
+        Play(60);
         Assert.Equal(0, mouth.jaw);
         Assert.Equal(1, Facing(look).z, 3);
     }
@@ -69,17 +71,16 @@ public class BugsAndEatingTests : Scene
         Assert.Equal(200, bug.transform.position.x);
         Assert.Equal(0, bug.rb.velocity.x);
         bug.gameObject.SendMessage("OnBecameVisible");
-        Play(1);
-        Assert.Equal(Time.time, bug.rb.velocity.x);
-        Play(100);
+        Play(110);
         Assert.InRange(bug.random1, 1, 10);
+        Assert.Equal(bug.random1, bug.rb.velocity.x);
     }
 
     [Fact]
-    public void SecondBugIsEatenOnlyWithFoodAndKeptNearTheFrog()
+    public void SecondBugIsEatenUnlessFoodIsBelowZeroAndKeptNearTheFrog()
     {
         var frog = MakeFrog(100);
-        frog.bugs = 0;
+        frog.bugs = -0.5f;
         var bug = Add<BugTwo>("Bug"); bug.frog = frog.gameObject; bug.frogScript = frog; bug.xSpeed = 1; bug.wavySpeed = 1;
         bug.rb = bug.gameObject.AddComponent<Rigidbody>(); bug.rb.isKinematic = true;
         bug.transform.position = new Vector3(300, 0, 0);
@@ -89,11 +90,11 @@ public class BugsAndEatingTests : Scene
         Assert.InRange(bug.transform.position.x, 0, 50);
         bug.gameObject.SendMessage("OnTriggerEnter", Tagged("MouthTrigger"));
         Assert.Equal(0, eaten);
-        frog.bugs = 1;
+        frog.bugs = 0;
         float x = bug.transform.position.x;
         bug.gameObject.SendMessage("OnTriggerEnter", Tagged("MouthTrigger"));
         Assert.Equal(1, eaten);
-        Assert.Equal(2, frog.bugs);
+        Assert.Equal(1, frog.bugs);
         Assert.InRange(bug.transform.position.x - x, 45, 100);
         Assert.Equal(1, bug.rb.velocity.x);
     }
