@@ -23,7 +23,7 @@ public class RabbitTandem : UnityEngine.MonoBehaviour
     private float distanceToGround;
     [UnityEngine.HeaderAttribute("Skidding")]
     public UnityEngine.ParticleSystem particles;
-    private UnityEngine.Quaternion quat;
+    private UnityEngine.Quaternion quat = UnityEngine.Quaternion.identity;
     public UnityEngine.GameObject impact;
     private UnityEngine.Vector3 velo;
     public float angle;
@@ -90,7 +90,12 @@ public class RabbitTandem : UnityEngine.MonoBehaviour
         soundfx.PlayOneShot(cycleSFX, 0.5f);
     }
 
-    public virtual void PointerUp() => clicked = false;
+    public virtual void PointerUp()
+    {
+        clicked = false;
+        // Cuts the click sound once, on release, so an impact sound played while coasting plays on.
+        soundfx.Stop();
+    }
 
     public virtual void Clicked()
     {
@@ -132,7 +137,6 @@ public class RabbitTandem : UnityEngine.MonoBehaviour
         yForce = 0f;
         animator.SetInteger("RabbitCoast", 1);
         animator.SetInteger("RabbitFly", 0);
-        soundfx.Stop();
         veloX = UnityEngine.Mathf.Clamp(rb.velocity.x, -100f, 0f);
         veloY = UnityEngine.Mathf.Clamp(rb.velocity.y, -100f, 0f);
         rb.drag = frogSpeed / dragger;
@@ -186,8 +190,8 @@ public class RabbitTandem : UnityEngine.MonoBehaviour
             // The integer Range excludes its upper bound, so any clip index can come up. An empty
             // clipArray makes index 0 out of range.
             playClip = clipArray[UnityEngine.Random.Range(0, clipArray.Length)];
-            soundfx.PlayOneShot(playClip, velo.y * 0.2f);
             velo = col.relativeVelocity;
+            soundfx.PlayOneShot(playClip, velo.y * 0.2f);
         }
     }
 

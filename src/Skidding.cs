@@ -6,7 +6,7 @@ public class Skidding : MonoBehaviour
 
 	public SphereCollider sphere;
 
-	Quaternion quat;
+	Quaternion quat = Quaternion.identity;
 
 	public GameObject impact;
 

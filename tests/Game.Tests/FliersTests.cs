@@ -51,6 +51,8 @@ public class FliersTests : Scene
         Assert.NotNull(GameObject.Find("impact (Clone)"));
         frog.gameObject.SendMessage("OnCollisionEnter", new Collision(ground, new Vector3(0, -5, 0)));
         Assert.NotNull(GameObject.Find("Impact (Clone)"));
+        Play(1);
+        Assert.True(frog.soundfx.isPlaying);
         Assert.Equal(100, frog.particles.emissionRate);
         frog.gameObject.SendMessage("OnCollisionStay");
         Assert.Equal(97, frog.particles.emissionRate);
