@@ -57,9 +57,9 @@ public class cameraScrolltest : MonoBehaviour {
 	public virtual void MouseDown(){
 		Ray mouseRay = rayCam.ScreenPointToRay(Input.mousePosition);
 
-		// Raycast, returns true if we hit something
-		if (Physics.Raycast( mouseRay, out hit, Mathf.Infinity)){
-		}
+		// Raycast, returns true if we hit something; a press on nothing grabs nothing and starts no drag
+		if (!Physics.Raycast( mouseRay, out hit, Mathf.Infinity))
+			return;
 
 		drag = true;
 
@@ -73,25 +73,25 @@ public class cameraScrolltest : MonoBehaviour {
 		hitSet = hit.point.x;
 
 
-		// With no hit under the pointer, hit.collider is null here.
 		hit.collider.gameObject.layer = LayerMask.NameToLayer("HERO");
 		hero = hit.collider.gameObject;
 	}
 
 	public virtual void MouseUp(){
 		drag = false;
-		hero.layer = LayerMask.NameToLayer("Default");
+		if (hero != null)
+			hero.layer = LayerMask.NameToLayer("Default");
 	}
 
 	public virtual void Drag(){
 		Ray mouseRay = rayCam.ScreenPointToRay(Input.mousePosition);
 
-		Physics.Raycast (mouseRay, out hit, Mathf.Infinity, mask);
 
 
 		// Moving the pointer 3 units right gives target -3, so the camera follows the grabbed
-		// point.
-		target = hitSet - hit.point.x;
+		// point. A miss keeps the last target.
+		if (Physics.Raycast (mouseRay, out hit, Mathf.Infinity, mask))
+			target = hitSet - hit.point.x;
 
 
 	

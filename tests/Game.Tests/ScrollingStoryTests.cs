@@ -132,4 +132,20 @@ public class ScrollingStoryTests : Scene
         Assert.Equal(0, hero.gameObject.layer);
         Assert.True(hero.transform.position.x > x);
     }
+
+    [Fact]
+    public void APressOnNothingGrabsNothingAndItsReleaseIsQuiet()
+    {
+        var errors = new System.IO.StringWriter(); var stderr = System.Console.Error; System.Console.SetError(errors);
+        var cam = Add<Camera>("Main Camera"); cam.gameObject.tag = "MainCamera";
+        var hero = Add<Dragging_Scene_01>("Hero"); hero.speed = 50;
+        var scroll = Add<cameraScrolltest>(); scroll.renderCam = scroll.rayCam = cam;
+        Host.MouseDown(new Vector3(960, 540, 0));
+        Play(1);
+        Host.MouseUp();
+        Play(1);
+        System.Console.SetError(stderr);
+        Assert.False(hero.drag || scroll.drag);
+        Assert.Empty(errors.ToString());
+    }
 }
