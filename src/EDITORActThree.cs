@@ -111,6 +111,11 @@ public class EDITORActThree : MonoBehaviour
         else
             shot5.SetActive(false);
 
+        if (runtime > Cut6)
+            shot6.SetActive(true);
+        else
+            shot6.SetActive(false);
+
 
 
     }

@@ -220,6 +220,16 @@ public class EDITORActTwo1 : MonoBehaviour
         else
             shot18.SetActive(false);
 
+        if (runtime > Cut19 && runtime < Cut20)
+            shot19.SetActive(true);
+        else
+            shot19.SetActive(false);
+
+        if (runtime > Cut20)
+            shot20.SetActive(true);
+        else
+            shot20.SetActive(false);
+
     }
 
 

@@ -71,7 +71,10 @@ public class ActShotsTests : Scene
         Play(1);
         Assert.Equal(200, act.runtime);
         Assert.True(Shown(act, 1) && Shown(act, 2));
-        Assert.False(Shown(act, 0) || Shown(act, 3));
+        Assert.False(Shown(act, 0) || Shown(act, 3) || Shown(act, 19) || Shown(act, 20));
+        act.runtime = 2500;
+        Play(1);
+        Assert.True(Shown(act, 20) && !Shown(act, 19));
     }
 
     [Fact]
@@ -89,7 +92,7 @@ public class ActShotsTests : Scene
         act.editorControl = true;
         act.runtime = 200;
         Play(1, 0.5f);
-        Assert.False(Shown(act, 1) || Shown(act, 2));
+        Assert.False(Shown(act, 1) || Shown(act, 2) || Shown(act, 19) || Shown(act, 20));
         Assert.Equal(0.001f, act.autoPlayValue, 5);
     }
 
@@ -108,7 +111,10 @@ public class ActShotsTests : Scene
         act.editorControl = true;
         act.runtime = 200;
         Play(1);
-        Assert.False(Shown(act, 1) || Shown(act, 2));
+        Assert.False(Shown(act, 1) || Shown(act, 2) || Shown(act, 6));
+        act.runtime = 700;
+        Play(1);
+        Assert.True(Shown(act, 6));
         act.runtime = 100;
         Play(1);
         Assert.True(Shown(act, 0));
