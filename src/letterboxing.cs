@@ -30,8 +30,9 @@ public class letterboxing : MonoBehaviour {
 
 	// Update is called once per frame
 	public virtual void Update () {
-		// Starts a new coroutine every frame; each one exits at once when f is already past its
-		// limit.
+		// Starts a new coroutine every frame in place of the last one, so f takes one step a frame;
+		// each one exits at once when f is already past its limit.
+		StopAllCoroutines();
 		if(setting == 1)
 			StartCoroutine(Opening());
 		else 

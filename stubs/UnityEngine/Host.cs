@@ -133,6 +133,8 @@ namespace UnityEngine
             r.yielded = frame;
         }
 
+        internal static void StopAll(MonoBehaviour owner) => routines.RemoveAll(r => r.owner == owner);
+
         internal static Coroutine Start(MonoBehaviour owner, IEnumerator it)
         {
             var r = new Routine { owner = owner, it = it };

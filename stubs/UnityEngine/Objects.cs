@@ -176,6 +176,7 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         public Coroutine StartCoroutine(IEnumerator routine) => Host.Start(this, routine);
+        public void StopAllCoroutines() => Host.StopAll(this);
 
         public Coroutine StartCoroutine(string methodName, object value)
         {

@@ -12,7 +12,9 @@ public class CinematicsTests : Scene
         box.rectUpper = Add<RectTransform>(); box.rectLower = Add<RectTransform>();
         box.text = Add<Image>(); box.endText = Add<Image>(); box.endText.color = Color.clear;
         box.Event();
-        Play(30, 0.1f);
+        Play(5, 0.1f);
+        Assert.Equal(0.5f, box.f, 3);
+        Play(25, 0.1f);
         Assert.True(box.rectUpper.localScale.y <= 0 && box.rectLower.localScale.y <= 0 && box.text.color.a <= 0);
         box.Event();
         Play(3, 0.1f);
