@@ -40,19 +40,15 @@ public class UIPauseSlider : MonoBehaviour
             PosX = Mathf.Lerp(0, -120, driverLerps);
         }
 
-        // After release, the rest of Update runs only while leftOrRight is set.
-        if (!clicked)
+        // After release, the slider eases back only while leftOrRight is set.
+        if (!clicked && leftOrRight)
+        {
+            timer += Time.deltaTime;
 
-            return;
-
-        if (!leftOrRight)
-
-            return;
-
-        timer += Time.deltaTime;
-
-        // Eases from the release position back to 0 over one second.
-        PosX = Mathf.Lerp(droppedX, 0, timer);
+            // Eases from the release position back to 0 over one second.
+            PosX = Mathf.Lerp(droppedX, 0, timer);
+            rect.anchoredPosition = new Vector2(PosX, rect.anchoredPosition.y);
+        }
 
         if (Input.GetMouseButtonDown(0))
             clicked = true;

@@ -82,12 +82,18 @@ public class PauseTests : Scene
     }
 
     [Fact]
-    public void HeldPauseSliderFollowsTheDriver()
+    public void PauseSliderFollowsTheDriverWhileHeldAndEasesBackOnRelease()
     {
         var slider = Add<RectTransform>("Slider").gameObject.AddComponent<UIPauseSlider>();
-        slider.clicked = true;
+        slider.clicked = slider.leftOrRight = true;
         slider.driverLerps = 0.5f;
         Play(2);
         Assert.Equal(-60, slider.rect.anchoredPosition.x);
+        Host.MouseUp();
+        Play(26);
+        Assert.Equal(-30, slider.rect.anchoredPosition.x, 3);
+        Host.MouseDown(Vector3.zero);
+        Play(1);
+        Assert.True(slider.clicked);
     }
 }
