@@ -38,13 +38,12 @@ public class editorText : MonoBehaviour {
 			show++;
 		}
 
-		// Needs show ≥ 1; if runtime has not passed fadeIn[0], fadeIn[show-1] is out of range.
 		textMesh[show].text = words[show];
-		// Curve time is seconds since the previous fade-in time.
-		color.a = curve[show].Evaluate(editor.runtime - fadeIn[show-1]);
+		// Curve time is seconds since the previous fade-in time, or since 0 before the first.
+		color.a = curve[show].Evaluate(editor.runtime - (show > 0 ? fadeIn[show-1] : 0));
 		
 
-		test = curve[show].Evaluate(editor.runtime - fadeIn[show-1]);
+		test = curve[show].Evaluate(editor.runtime - (show > 0 ? fadeIn[show-1] : 0));
 		// Evaluate the curve to set the colors alpha value.
 		textColor.color = color;
 		

@@ -84,4 +84,17 @@ public class FadingOnTimelineTests : Scene
         Assert.Equal(0.06f, movie.screenFader.color.a, 3);
         Assert.False(movie.movie.activeSelf);
     }
+
+    [Fact]
+    public void TextBeforeItsFirstFadeInTimeFadesFromTheStart()
+    {
+        var timeline = Timeline();
+        var text = Add<editorText>(); text.editor = timeline; text.fadeIn = new float[] { 5, 100 };
+        text.words = new[] { "a", "b" }; text.textMesh = new[] { Add<TextMesh>(), Add<TextMesh>() };
+        text.textObject = new[] { Obj(), Obj() }; text.curve = new[] { Curve(0, 0, 10, 1), Curve(0, 0) };
+        text.textColor = new Material();
+        At(timeline, 2);
+        Assert.Equal("a", text.textMesh[0].text);
+        Assert.Equal(0.2f, text.textColor.color.a, 3);
+    }
 }
