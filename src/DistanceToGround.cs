@@ -10,6 +10,9 @@ public class DistanceToGround : MonoBehaviour {
 		if(Physics.Raycast(transform.position, -Vector3.up, out hit)){
 			float distance = hit.distance;
 		}
+		// With no ground below, the ground counts as far away.
+		else
+			hit.distance = Mathf.Infinity;
 		
 		// A distance of exactly 1 matches neither test, so the switch keeps its last value.
 		if(hit.distance > 1f){

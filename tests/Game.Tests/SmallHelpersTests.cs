@@ -29,6 +29,9 @@ public class SmallHelpersTests : Scene
         Assert.False(probe.ContactSwitch);
         Assert.True(sw.Switch);
         Assert.Equal("Player is Dead", life.message);
+        probe.transform.position = new Vector3(200, 0, 0);
+        Play(1);
+        Assert.False(probe.ContactSwitch);
     }
 
     [Fact]
