@@ -10,12 +10,12 @@ public class FadeInUI : MonoBehaviour
 
     public virtual IEnumerator Start()
     {
-        // Alpha is game time divided by three, so it reaches 1 three seconds after game start, not
-        // after this starts.
+        // Alpha is the time since this started divided by three, so it reaches 1 after three seconds.
+        float start = Time.time;
         while (image.color.a < 1)
         {
             Color color = image.color;
-            color.a = Time.time/3;
+            color.a = (Time.time - start)/3;
             image.color = color;
 yield return null;
         }

@@ -36,7 +36,7 @@ public class IntroScreensTests : Scene
         Assert.Equal(0.6f, intro.sprite.color.a, 2);
         Assert.Equal(1.6f, intro.button2.transform.localScale.y, 2);
         Assert.False(intro.butt1.interactable);
-        Assert.Equal(0.2f, fade.image.color.a, 2);
+        Assert.Equal(0.19f, fade.image.color.a, 2);
         Play(22);
         Assert.True(intro.butt1.interactable && intro.butt2.interactable);
 
@@ -75,14 +75,14 @@ public class IntroScreensTests : Scene
     }
 
     [Fact]
-    public void FadeInFollowsGameTimeNotItsOwnStart()
+    public void FadeInCountsFromItsOwnStart()
     {
         Play(3, 0.5f);
         var fade = Add<FadeInUI>();
         fade.image = Add<Image>(); fade.image.color = Color.clear;
-        Play(1, 0.5f);
-        Assert.Equal(2f / 3, fade.image.color.a, 3);
-        Play(4, 0.5f);
+        Play(2, 0.5f);
+        Assert.Equal(1f / 6, fade.image.color.a, 3);
+        Play(5, 0.5f);
         Assert.True(fade.image.color.a >= 1);
     }
 
