@@ -11,7 +11,7 @@ public class ButtonLoader : MonoBehaviour {
 	void Update(){
 		// Fill is 1 - lerp*speed; lerp 0.1 with speed 4 gives 0.6.
 		image.fillAmount = -(lerp*speed)+1;
-		Color alpha = (Color)image.color;
+		Color alpha = image.color;
 		// Alpha is always fill plus one, so the image stays fully opaque while any fill remains.
 		alpha.a = -(lerp*speed)+2;
 		image.color = alpha;

@@ -13,13 +13,13 @@ public class DrawerSlide : MonoBehaviour {
 	public float speed = 3;
 
 	void Awake () {
-		rect = (RectTransform)gameObject.GetComponent(typeof(RectTransform));
+		rect = gameObject.GetComponent<RectTransform>();
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		bool b = true;
-		isOnToggle = ((Toggle)toggle.gameObject.GetComponent(typeof(Toggle))).isOn;
+		isOnToggle = toggle.gameObject.GetComponent<Toggle>().isOn;
 		//execute the every frame lerp so that it will lurk in the background until to is on yer
 		drawerPull = Time.deltaTime*speed;
 		rect.anchoredPosition = new Vector2(Mathf.Lerp(rect.anchoredPosition.x, newPoint, drawerPull), rect.anchoredPosition.y);

@@ -80,5 +80,5 @@ public class Rabbit : UnityEngine.MonoBehaviour
 
     public virtual void Backward() => rb.AddForce(50, 0, 0);
 
-    public virtual void Main() => animator = (UnityEngine.Animator)GetComponent(typeof(UnityEngine.Animator));
+    public virtual void Main() => animator = GetComponent<UnityEngine.Animator>();
 }

@@ -206,5 +206,5 @@ public class RabbitTandem : UnityEngine.MonoBehaviour
     /// <summary>
     /// Returns null into animator if this GameObject has no Animator.
     /// </summary>
-    public virtual void Main() => animator = (UnityEngine.Animator)GetComponent(typeof(UnityEngine.Animator));
+    public virtual void Main() => animator = GetComponent<UnityEngine.Animator>();
 }

@@ -25,7 +25,7 @@ public class SmoothFollowCameraTandem : MonoBehaviour {
 		
 		// Half the pair's gap plus the offset; a gap of 12 with offset 4 gives 10. targetOBJECT
 		// must carry SmoothFollowCamTargetTandem.
-		distance = ((float)((SmoothFollowCamTargetTandem)targetOBJECT.GetComponent(typeof(SmoothFollowCamTargetTandem))).distance/2)+ distanceOffset;
+		distance = (targetOBJECT.GetComponent<SmoothFollowCamTargetTandem>().distance/2)+ distanceOffset;
 		
 		
 		float wantedRotationAngle = target.eulerAngles.y;

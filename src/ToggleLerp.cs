@@ -37,7 +37,7 @@ public class ToggleLerp : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Main()
     {
-        toggle = (UnityEngine.UI.Toggle)GetComponent(typeof(UnityEngine.UI.Toggle));
-        rect = (UnityEngine.RectTransform)GetComponent(typeof(UnityEngine.RectTransform));
+        toggle = GetComponent<UnityEngine.UI.Toggle>();
+        rect = GetComponent<UnityEngine.RectTransform>();
     }
 }

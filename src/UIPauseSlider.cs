@@ -23,7 +23,7 @@ public class UIPauseSlider : MonoBehaviour
 
     public void Start()
     {
-        rect = (RectTransform)GetComponent(typeof(RectTransform));
+        rect = GetComponent<RectTransform>();
     }
 
     // Update is called once per frame

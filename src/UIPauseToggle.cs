@@ -20,14 +20,14 @@ public class UIPauseToggle : MonoBehaviour
 
     public void Start()
     {
-        toggle = (Toggle)GetComponent(typeof(Toggle));
-        rect = (RectTransform)GetComponent(typeof(RectTransform));
+        toggle = GetComponent<Toggle>();
+        rect = GetComponent<RectTransform>();
     }
 
     public void Update()
     {
         // Read fresh each frame rather than from the cached toggle.
-        isOnToggle = ((Toggle)GetComponent(typeof(Toggle))).isOn;
+        isOnToggle = GetComponent<Toggle>().isOn;
 
         if (isOnToggle == true)
         {

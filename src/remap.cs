@@ -25,6 +25,6 @@ public class remap : MonoBehaviour
 	{
 		// Linear map: the defaults turn 0..100 into 0..1, so input 25 gives 0.25. Equal base ends
 		// divide by zero.
-		output = targetStart + (input - baseStart) * (float) (targetEnd - targetStart) / (baseEnd - baseStart);
+		output = targetStart + (input - baseStart) * (targetEnd - targetStart) / (baseEnd - baseStart);
 	}
 }

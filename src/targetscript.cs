@@ -9,6 +9,6 @@ public class targetscript : MonoBehaviour
 	public virtual void Awake ()
 	{
 		// Needs a Frog on this same object, otherwise frog is null.
-		frog = (Frog) GetComponent (typeof(Frog));
+		frog = GetComponent<Frog>();
 	}
 }

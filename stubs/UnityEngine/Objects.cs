@@ -115,7 +115,6 @@ namespace UnityEngine
         internal bool awoken, started;
         public Transform transform => gameObject.transform;
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
     }
 
     /// <summary>No parenting here: the local members are the world values.</summary>
