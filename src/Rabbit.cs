@@ -44,8 +44,8 @@ public class Rabbit : UnityEngine.MonoBehaviour
         else
             UnGrounded();
 
-        // 57.29578 converts radians to degrees, giving the direction of travel.
-        float angle = UnityEngine.Mathf.Atan2(rb.velocity.y, rb.velocity.x) * 57.29578f;
+        // Converts radians to degrees, giving the direction of travel.
+        float angle = UnityEngine.Mathf.Atan2(rb.velocity.y, rb.velocity.x) * UnityEngine.Mathf.Rad2Deg;
         // When the ray misses, distanceToGround keeps its last value.
         if (UnityEngine.Physics.Raycast(transform.position, -UnityEngine.Vector3.up, out hit)) distanceToGround = hit.distance - 5f;
         float tilt;

@@ -122,7 +122,7 @@ public class RabbitTandem : UnityEngine.MonoBehaviour
         // yaw Lerp reaches 1 and holds y at 0 every step.
         t1 += UnityEngine.Time.fixedDeltaTime / speed;
         rb.isKinematic = false;
-        angle = UnityEngine.Mathf.Atan2(rb.velocity.y, rb.velocity.x) * 57.29578f;
+        angle = UnityEngine.Mathf.Atan2(rb.velocity.y, rb.velocity.x) * UnityEngine.Mathf.Rad2Deg;
         float yaw;
         yaw = UnityEngine.Mathf.Lerp(transform.eulerAngles.y, 0f, t1);
         UnityEngine.Vector3 eulerAngles = transform.eulerAngles;
@@ -143,7 +143,7 @@ public class RabbitTandem : UnityEngine.MonoBehaviour
         frogSpeed = rb.velocity.sqrMagnitude;
         t1 += UnityEngine.Time.fixedDeltaTime / speed;
         rb.isKinematic = false;
-        angle = UnityEngine.Mathf.Atan2(rb.velocity.y, rb.velocity.x) * 57.29578f;
+        angle = UnityEngine.Mathf.Atan2(rb.velocity.y, rb.velocity.x) * UnityEngine.Mathf.Rad2Deg;
         float yaw;
         yaw = UnityEngine.Mathf.Lerp(transform.eulerAngles.y, 0f, t1);
         UnityEngine.Vector3 eulerAngles = transform.eulerAngles;

@@ -128,7 +128,7 @@ namespace UnityEngine
     {
         public const float Infinity = float.PositiveInfinity;
         public const float Deg2Rad = MathF.PI / 180f;
-        public const float Rad2Deg = 180f / MathF.PI;
+        public const float Rad2Deg = 57.29578f;
         public static float Sin(float f) => MathF.Sin(f);
         public static float Atan2(float y, float x) => MathF.Atan2(y, x);
         public static float Round(float f) => MathF.Round(f, MidpointRounding.ToEven);
