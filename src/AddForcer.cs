@@ -10,11 +10,10 @@ public class AddForcer : MonoBehaviour {
 	public int velocity;
 	// Update is called once per frame
 	void Update () {
-		bool trueClick = true;
 		if (Input.GetMouseButtonDown(0)) clicked = true;
 		if (Input.GetMouseButtonUp(0)) clicked = false;
 		// Needs a Rigidbody on this object.
-		if (clicked == trueClick)GetComponent<Rigidbody>().AddRelativeForce(xforce,yforce,0);
+		if (clicked)GetComponent<Rigidbody>().AddRelativeForce(xforce,yforce,0);
 
 	}
 	

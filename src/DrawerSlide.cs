@@ -18,7 +18,6 @@ public class DrawerSlide : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool b = true;
 		isOnToggle = toggle.gameObject.GetComponent<Toggle>().isOn;
 		//execute the every frame lerp so that it will lurk in the background until to is on yer
 		drawerPull = Time.deltaTime*speed;
@@ -26,7 +25,7 @@ public class DrawerSlide : MonoBehaviour {
 		
 		//new point cannot be used because it will snap
 		//change according to ispOnToggle
-		if(isOnToggle == b)
+		if(isOnToggle)
 			newPoint = 0;
 		else
 			newPoint = 800;

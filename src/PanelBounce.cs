@@ -11,14 +11,13 @@ public class PanelBounce : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        bool PowerState = true;
         // Reads the Toggle from toggle's own GameObject every frame.
         isOnToggle = toggle.GetComponent<UnityEngine.UI.Toggle>().isOn;
         // The blend shape eases toward newPoint at 3 × deltaTime per frame. newPoint is set after
         // this, so a toggle change takes effect next frame: on goes to 0, off goes to 100.
         concave = UnityEngine.Mathf.Lerp(concave, newPoint, UnityEngine.Time.deltaTime * 3f);
         meshRend.SetBlendShapeWeight(0, concave);
-        if (isOnToggle == PowerState)
+        if (isOnToggle)
             newPoint = 0f;
         else
             newPoint = 100f;

@@ -26,13 +26,11 @@ public int nextLevel;
 
 	public void Start () {
 
-		bool trueswitch = true;
-
         // The static choice from the menu decides whether the next scene is the next build index
         // or a set story scene.
         flyingMode = UISceneLoader.choiceMode;
 
-        if(flyingMode == trueswitch)
+        if(flyingMode)
 		nextLevel = SceneManager.GetActiveScene().buildIndex + 1;
 
         else

@@ -29,10 +29,8 @@ public class UIPauseSlider : MonoBehaviour
     // Update is called once per frame
     public void Update()
     {
-        bool truez = true;
-
         // While held, the slider follows the driver: 0 maps to x 0 and 1 to x −120.
-        if (clicked == truez)
+        if (clicked)
         {
             timer = 0;
 

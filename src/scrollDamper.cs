@@ -25,7 +25,6 @@ public class scrollDamper : MonoBehaviour
 	public virtual void Update ()
 	{
 		//press/slide
-		bool test = true;
 		if (Input.GetMouseButtonDown (0)) {
 			scrollclicked = true;
 		}
@@ -40,7 +39,7 @@ public class scrollDamper : MonoBehaviour
 		
 		actScrollValue = scrollrect.verticalNormalizedPosition;
 		
-		if (scrollclicked == test) {
+		if (scrollclicked) {
 			lerp = scrollrect.verticalNormalizedPosition;
 		}
 		
