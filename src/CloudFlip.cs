@@ -11,16 +11,14 @@ public class CloudFlip : MonoBehaviour {
 		//if the PROMPT times are greater then the flip time then flip the clouds to the opposite sides
 		if(runtime.runtime > flipTime){
 			//allow the true flip method to happen
-			int a = 180;
 			// Quaternion components are written raw; y, z and w are kept from the current
 			// rotation.
-			transform.localRotation = new Quaternion(a,transform.localRotation.y,transform.localRotation.z, transform.localRotation.w);
+			transform.localRotation = new Quaternion(180,transform.localRotation.y,transform.localRotation.z, transform.localRotation.w);
 			test = true;
 			
 		}else{
 			//allow false method to happen while runtime is locked
-			int a = 0;
-			transform.localRotation = new Quaternion(a,transform.localRotation.y,transform.localRotation.z, transform.localRotation.w);
+			transform.localRotation = new Quaternion(0,transform.localRotation.y,transform.localRotation.z, transform.localRotation.w);
 			test = false;
 		}
 	}

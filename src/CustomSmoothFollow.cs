@@ -23,8 +23,7 @@ public class CustomSmoothFollow : MonoBehaviour {
 	//use a lerp and target the event
 		transform.position = new Vector3(transform.position.x, Mathf.Lerp(transform.position.y + YTilt, target.position.y, Time.deltaTime * speed), transform.position.z);
 		// z = o - target y, clamped to -120..-20; o 0 and target y 50 gives -50.
-		float b = -target.position.y + o;
-		float z = Mathf.Clamp(b, -120,-20);
+		float z = Mathf.Clamp(-target.position.y + o, -120,-20);
 		transform.position = new Vector3(transform.position.x, transform.position.y, z); 
 		// change position on Z axis
 		transform.LookAt(target.position, Vector3.up);

@@ -7,11 +7,8 @@ public class DistanceToGround : MonoBehaviour {
 	void FixedUpdate () {
 		RaycastHit hit = new RaycastHit();
 		
-		if(Physics.Raycast(transform.position, -Vector3.up, out hit)){
-			float distance = hit.distance;
-		}
 		// With no ground below, the ground counts as far away.
-		else
+		if(!Physics.Raycast(transform.position, -Vector3.up, out hit))
 			hit.distance = Mathf.Infinity;
 		
 		// A distance of exactly 1 matches neither test, so the switch keeps its last value.

@@ -18,19 +18,17 @@ public class Flip : MonoBehaviour
         // forth.
         if (runtime.runtime > flipTime)
         {
-            int straight = 180;
             Quaternion newQuaternion = transform.localRotation;
             // Writes a raw quaternion component, not an angle, so 180 here is not a 180 degree
             // turn; Unity normalises the quaternion on assignment.
-            newQuaternion.x = straight;
+            newQuaternion.x = 180;
             transform.localRotation = newQuaternion;
             test = true;
         }
         else
         {
-            int straight = 0;
             Quaternion newQuaternion = transform.localRotation;
-            newQuaternion.x = straight;
+            newQuaternion.x = 0;
             transform.localRotation = newQuaternion;
             test = false;
 

@@ -159,10 +159,9 @@ public class RabbitTandem : UnityEngine.MonoBehaviour
     {
         animator.SetInteger("RabbitLand", 1);
         // On the ground, the z tilt is forced to 0.
-        int tilt = 0;
         UnityEngine.Quaternion rotation = rb.rotation;
         UnityEngine.Vector3 eulerAngles = rotation.eulerAngles;
-        eulerAngles.z = tilt;
+        eulerAngles.z = 0;
         rotation.eulerAngles = eulerAngles;
         rb.rotation = rotation;
     }
