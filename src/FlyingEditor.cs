@@ -151,43 +151,37 @@ public class FlyingEditor : MonoBehaviour
 
     public virtual void Editing()
     {
-        float positionX = frogX;
         Vector3 newPosition = frog.transform.position;
-        newPosition.x = positionX;
+        newPosition.x = frogX;
         frog.transform.position = newPosition;
 
 
-        float positionY = frogY;
         Vector3 newPosition2 = frog.transform.position;
-        newPosition2.y = positionY;
+        newPosition2.y = frogY;
         frog.transform.position = newPosition2;
 
 
-        float cinePositionX = frogX;
         Vector3 newPosition3 = cam.transform.position;
-        newPosition3.x = cinePositionX;
+        newPosition3.x = frogX;
         cam.transform.position = newPosition3;
 
 
-        float cinePositionY = frogY + 7.4f;
         Vector3 newPosition4 = cam.transform.position;
-        newPosition4.y = cinePositionY;
+        newPosition4.y = frogY + 7.4f;
         cam.transform.position = newPosition4;
 
 
         // Camera sits 7.4 above and 31 plus frogY behind the frog; frogY 10 gives height 17.4 and
         // z -41.
-        float cinePositionZ = -frogY -31;
         Vector3 newPosition5 = cam.transform.position;
-        newPosition5.z = cinePositionZ;
+        newPosition5.z = -frogY -31;
         cam.transform.position = newPosition5;
 
         cam.transform.LookAt(frog.transform);
 
 
-        float targetPositionX = frogX;
         Vector3 newPosition6 = camTarget.transform.position;
-        newPosition6.x = targetPositionX;
+        newPosition6.x = frogX;
         camTarget.transform.position = newPosition6;
     }
 

@@ -51,18 +51,14 @@ public class FlyingEditorSUNRISE : MonoBehaviour
 
         // Lerp clamps, so the sun stops at sunToX and sunToY once coloreval reaches 1 and stays at
         // 0 below 0.
-        float SunRotatotX = Mathf.Lerp(0, sunToX, coloreval);
-
-
         // X and Y are written in two passes, each reading back the angles the previous step set.
         Vector3 newSunRotX = sunRotator.transform.eulerAngles;
-        newSunRotX.x = SunRotatotX;
+        newSunRotX.x = Mathf.Lerp(0, sunToX, coloreval);
         sunRotator.transform.eulerAngles = newSunRotX;
 
 
-        float SunRotatotY = Mathf.Lerp(0, sunToY, coloreval);
         Vector3 newSunRotY = sunRotator.transform.eulerAngles;
-        newSunRotY.y = SunRotatotY;
+        newSunRotY.y = Mathf.Lerp(0, sunToY, coloreval);
         sunRotator.transform.eulerAngles = newSunRotY;
 
 

@@ -126,43 +126,37 @@ public class FlyingEditorScene : MonoBehaviour
 
     public virtual void Editing()
     {
-        float positionX = frogX;
         Vector3 newPosition = frog.transform.position;
-        newPosition.x = positionX;
+        newPosition.x = frogX;
         frog.transform.position = newPosition;
 
 
         // Frog sits one unit above frogY so frogY 1 puts it at height 2.
-        float positionY = frogY +1;
         Vector3 newPosition2 = frog.transform.position;
-        newPosition2.y = positionY;
+        newPosition2.y = frogY +1;
         frog.transform.position = newPosition2;
 
 
-        float cinePositionX = frogX;
         Vector3 newPosition3 = cam.transform.position;
-        newPosition3.x = cinePositionX;
+        newPosition3.x = frogX;
         cam.transform.position = newPosition3;
 
 
-        float cinePositionY = frogY + 5;
         Vector3 newPosition4 = cam.transform.position;
-        newPosition4.y = cinePositionY;
+        newPosition4.y = frogY + 5;
         cam.transform.position = newPosition4;
 
 
         // Camera backs off as the frog rises; frogY 10 puts it at z -13 and height 15.
-        float cinePositionZ = -frogY -3;
         Vector3 newPosition5 = cam.transform.position;
-        newPosition5.z = cinePositionZ;
+        newPosition5.z = -frogY -3;
         cam.transform.position = newPosition5;
 
         cam.transform.LookAt(frog.transform);
 
 
-        float targetPositionX = frogX;
         Vector3 newPosition6 = camTarget.transform.position;
-        newPosition6.x = targetPositionX;
+        newPosition6.x = frogX;
         camTarget.transform.position = newPosition6;
     }
 

@@ -61,59 +61,39 @@ public class IntroAnimation : UnityEngine.MonoBehaviour
         button1Position.x = move;
         button1.transform.localPosition = button1Position;
         // button2 mirrors button1 around x = 0.
-        float button2X;
-        button2X = -move;
         UnityEngine.Vector3 button2Position = button2.transform.localPosition;
-        button2Position.x = button2X;
+        button2Position.x = -move;
         button2.transform.localPosition = button2Position;
-        float text1Alpha;
-        text1Alpha = fade;
         UnityEngine.Color text1Color = text1.color;
-        text1Color.a = text1Alpha;
+        text1Color.a = fade;
         text1.color = text1Color;
-        float text2Alpha;
-        text2Alpha = fade;
         UnityEngine.Color text2Color = text2.color;
-        text2Color.a = text2Alpha;
+        text2Color.a = fade;
         text2.color = text2Color;
-        float text1X;
         // The texts slide a third as far as the buttons, in opposite directions, then are shifted
         // and scaled. With move 30, Offset 10 and Multiplier 2, text1 lands at (-10+10)*2 = 0 and
         // text2 at (10+10)*2 = 40.
-        text1X = (-move / 3 + Offset) * Multiplier;
         UnityEngine.Vector3 text1Position = text1.transform.localPosition;
-        text1Position.x = text1X;
+        text1Position.x = (-move / 3 + Offset) * Multiplier;
         text1.transform.localPosition = text1Position;
-        float text2X;
-        text2X = (move / 3 + Offset) * Multiplier;
         UnityEngine.Vector3 text2Position = text2.transform.localPosition;
-        text2Position.x = text2X;
+        text2Position.x = (move / 3 + Offset) * Multiplier;
         text2.transform.localPosition = text2Position;
-        float spriteAlpha;
-        spriteAlpha = fade;
         UnityEngine.Color spriteColor = sprite.color;
-        spriteColor.a = spriteAlpha;
+        spriteColor.a = fade;
         sprite.color = spriteColor;
         // Both buttons get the same scale on x and y, so they grow evenly; z is left as it was.
-        float button1ScaleX;
-        button1ScaleX = scale;
         UnityEngine.Vector3 button1ScaleForX = button1.transform.localScale;
-        button1ScaleForX.x = button1ScaleX;
+        button1ScaleForX.x = scale;
         button1.transform.localScale = button1ScaleForX;
-        float button1ScaleY;
-        button1ScaleY = scale;
         UnityEngine.Vector3 button1ScaleForY = button1.transform.localScale;
-        button1ScaleForY.y = button1ScaleY;
+        button1ScaleForY.y = scale;
         button1.transform.localScale = button1ScaleForY;
-        float button2ScaleX;
-        button2ScaleX = scale;
         UnityEngine.Vector3 button2ScaleForX = button2.transform.localScale;
-        button2ScaleForX.x = button2ScaleX;
+        button2ScaleForX.x = scale;
         button2.transform.localScale = button2ScaleForX;
-        float button2ScaleY;
-        button2ScaleY = scale;
         UnityEngine.Vector3 button2ScaleForY = button2.transform.localScale;
-        button2ScaleForY.y = button2ScaleY;
+        button2ScaleForY.y = scale;
         button2.transform.localScale = button2ScaleForY;
     }
 }

@@ -16,15 +16,11 @@ public class L_Eye : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         transform.eulerAngles = RightEye.eulerAngles;
-        float angleX;
-        angleX = RightEye.eulerAngles.x + OffsetX;
         UnityEngine.Vector3 anglesForX = transform.eulerAngles;
-        anglesForX.x = angleX;
+        anglesForX.x = RightEye.eulerAngles.x + OffsetX;
         transform.eulerAngles = anglesForX;
-        float angleY;
-        angleY = RightEye.eulerAngles.y + OffsetY;
         UnityEngine.Vector3 anglesForY = transform.eulerAngles;
-        anglesForY.y = angleY;
+        anglesForY.y = RightEye.eulerAngles.y + OffsetY;
         transform.eulerAngles = anglesForY;
     }
 }

@@ -13,10 +13,8 @@ public class Masktest : UnityEngine.MonoBehaviour
         // Offset is picked after the position is written, so a new band's Offset shows up one
         // frame later.
         state = scrollstate.state;
-        float positionY;
-        positionY = rect.anchoredPosition.y * Scale + Offset;
         UnityEngine.Vector2 anchoredPosition = rectself.anchoredPosition;
-        anchoredPosition.y = positionY;
+        anchoredPosition.y = rect.anchoredPosition.y * Scale + Offset;
         rectself.anchoredPosition = anchoredPosition;
         // The bands share their edges. At exactly 0.1 both tests match and the later one wins.
         // Outside 0–0.5, Offset keeps its last value.

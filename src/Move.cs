@@ -31,28 +31,22 @@ public class Move : UnityEngine.MonoBehaviour
 
     public virtual void PositionX()
     {
-        float newX;
-        newX = transform.position.x + UnityEngine.Time.deltaTime * speed;
         UnityEngine.Vector3 position = transform.position;
-        position.x = newX;
+        position.x = transform.position.x + UnityEngine.Time.deltaTime * speed;
         transform.position = position;
     }
 
     public virtual void PositionY()
     {
-        float newY;
-        newY = transform.position.y + UnityEngine.Time.deltaTime * speed;
         UnityEngine.Vector3 position = transform.position;
-        position.y = newY;
+        position.y = transform.position.y + UnityEngine.Time.deltaTime * speed;
         transform.position = position;
     }
 
     public virtual void PositionZ()
     {
-        float newZ;
-        newZ = transform.position.z + UnityEngine.Time.deltaTime * speed;
         UnityEngine.Vector3 position = transform.position;
-        position.z = newZ;
+        position.z = transform.position.z + UnityEngine.Time.deltaTime * speed;
         transform.position = position;
     }
 }

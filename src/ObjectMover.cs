@@ -38,10 +38,8 @@ public class ObjectMover : UnityEngine.MonoBehaviour
         // Offset is added on every frame, not once. The modulo wraps Progress, so 0.95 plus a 0.1
         // step becomes 0.05 and the object jumps from end back to start.
         Progress = (Progress + UnityEngine.Time.deltaTime * speed + Offset) % 1f;
-        float positionX;
-        positionX = UnityEngine.Mathf.Lerp(start, end, Progress);
         UnityEngine.Vector3 position = transform.localPosition;
-        position.x = positionX;
+        position.x = UnityEngine.Mathf.Lerp(start, end, Progress);
         transform.localPosition = position;
     }
 
@@ -50,10 +48,8 @@ public class ObjectMover : UnityEngine.MonoBehaviour
         // Progress is never wrapped here. Once it passes 1, Lerp clamps and the object stays at
         // end.
         Progress += UnityEngine.Time.deltaTime * speed + Offset;
-        float positionX;
-        positionX = UnityEngine.Mathf.Lerp(start, end, Progress);
         UnityEngine.Vector3 position = transform.localPosition;
-        position.x = positionX;
+        position.x = UnityEngine.Mathf.Lerp(start, end, Progress);
         transform.localPosition = position;
     }
 }

@@ -48,12 +48,10 @@ public class Rabbit : UnityEngine.MonoBehaviour
         float angle = UnityEngine.Mathf.Atan2(rb.velocity.y, rb.velocity.x) * UnityEngine.Mathf.Rad2Deg;
         // When the ray misses, distanceToGround keeps its last value.
         if (UnityEngine.Physics.Raycast(transform.position, -UnityEngine.Vector3.up, out hit)) distanceToGround = hit.distance - 5f;
-        float tilt;
         // Lerp clamps t. At 5 units above the hit or lower the body stays level, and at 10 or more
         // it tilts fully to the travel angle. A hit distance of 7.5 gives t = 0.5, half the angle.
-        tilt = UnityEngine.Mathf.Lerp(0f, angle, distanceToGround / 5);
         UnityEngine.Vector3 eulerAngles = transform.eulerAngles;
-        eulerAngles.z = tilt;
+        eulerAngles.z = UnityEngine.Mathf.Lerp(0f, angle, distanceToGround / 5);
         transform.eulerAngles = eulerAngles;
     }
 

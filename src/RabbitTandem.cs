@@ -123,10 +123,8 @@ public class RabbitTandem : UnityEngine.MonoBehaviour
         t1 += UnityEngine.Time.fixedDeltaTime / speed;
         rb.isKinematic = false;
         angle = UnityEngine.Mathf.Atan2(rb.velocity.y, rb.velocity.x) * UnityEngine.Mathf.Rad2Deg;
-        float yaw;
-        yaw = UnityEngine.Mathf.Lerp(transform.eulerAngles.y, 0f, t1);
         UnityEngine.Vector3 eulerAngles = transform.eulerAngles;
-        eulerAngles.y = yaw;
+        eulerAngles.y = UnityEngine.Mathf.Lerp(transform.eulerAngles.y, 0f, t1);
         transform.eulerAngles = eulerAngles;
     }
 
@@ -144,10 +142,8 @@ public class RabbitTandem : UnityEngine.MonoBehaviour
         t1 += UnityEngine.Time.fixedDeltaTime / speed;
         rb.isKinematic = false;
         angle = UnityEngine.Mathf.Atan2(rb.velocity.y, rb.velocity.x) * UnityEngine.Mathf.Rad2Deg;
-        float yaw;
-        yaw = UnityEngine.Mathf.Lerp(transform.eulerAngles.y, 0f, t1);
         UnityEngine.Vector3 eulerAngles = transform.eulerAngles;
-        eulerAngles.y = yaw;
+        eulerAngles.y = UnityEngine.Mathf.Lerp(transform.eulerAngles.y, 0f, t1);
         transform.eulerAngles = eulerAngles;
     }
 
@@ -171,10 +167,9 @@ public class RabbitTandem : UnityEngine.MonoBehaviour
         animator.SetInteger("RabbitLand", 0);
         // t is distanceToGround / 5, clamped. At 2.5 the tilt is half the travel angle, and at 5
         // or more it is the full angle.
-        float tilt = UnityEngine.Mathf.Lerp(0f, angle, distanceToGround / 5);
         UnityEngine.Quaternion rotation = rb.rotation;
         UnityEngine.Vector3 eulerAngles = rotation.eulerAngles;
-        eulerAngles.z = tilt;
+        eulerAngles.z = UnityEngine.Mathf.Lerp(0f, angle, distanceToGround / 5);
         rotation.eulerAngles = eulerAngles;
         rb.rotation = rotation;
     }

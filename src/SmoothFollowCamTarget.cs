@@ -16,14 +16,12 @@ public class SmoothFollowCamTarget : MonoBehaviour {
 	
 	
 	void FixedUpdate () {
-		float tempX = Mathf.Lerp(this.transform.position.x, target.position.x + xO, Time.deltaTime * xSpeed);
 		Vector3 pos = this.transform.position;
-		pos.x = tempX;
+		pos.x = Mathf.Lerp(this.transform.position.x, target.position.x + xO, Time.deltaTime * xSpeed);
 		this.transform.position = pos;
 		// Re-reads position after the x write, so y eases independently with its own speed.
-		float tempY = Mathf.Lerp(this.transform.position.y, target.position.y + yO, Time.deltaTime * ySpeed);
 		pos = this.transform.position;
-		pos.y = tempY;
+		pos.y = Mathf.Lerp(this.transform.position.y, target.position.y + yO, Time.deltaTime * ySpeed);
 		this.transform.position = pos;
 	}
 	

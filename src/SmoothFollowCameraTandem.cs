@@ -56,13 +56,11 @@ public class SmoothFollowCameraTandem : MonoBehaviour {
 		transform.position -= currentRotationUp * Vector3.forward * currentDistanceHeight;
 
 		
-		float tempHeight = currentHeight;
 		Vector3 pos = transform.position;
-		pos.y = tempHeight;
+		pos.y = currentHeight;
 		transform.position = pos;
-		float tempSide = currentSide;
 		pos = transform.position;
-		pos.x = tempSide;
+		pos.x = currentSide;
 		transform.position = pos;
 		
 		

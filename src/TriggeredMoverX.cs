@@ -19,10 +19,8 @@ public class TriggeredMoverX : UnityEngine.MonoBehaviour
 
     public virtual void PositionX()
     {
-        float newX;
-        newX = transform.position.x + UnityEngine.Time.deltaTime * speed;
         UnityEngine.Vector3 position = transform.position;
-        position.x = newX;
+        position.x = transform.position.x + UnityEngine.Time.deltaTime * speed;
         transform.position = position;
     }
 }

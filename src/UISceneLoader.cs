@@ -38,13 +38,11 @@ public class UISceneLoader : MonoBehaviour
         {
             t1 -= Time.deltaTime * 3;
 
-            float temp = t1;
+            Color color = screenfader.color;
 
-            Color tempy = screenfader.color;
+            color.a = t1;
 
-            tempy.a = temp;
-
-            screenfader.color = tempy;
+            screenfader.color = color;
 
             yield return null;
         }
