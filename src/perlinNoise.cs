@@ -38,58 +38,34 @@ public class perlinNoise : MonoBehaviour
 		float baseX = Time.time * ( xSpeed );
 		float baseY = Time.time * ( ySpeed );
 		float baseZ = Time.time * ( zSpeed );
-		
-		float offsetX = xStrength * (Mathf.PerlinNoise(baseX,baseX + 1) -0.5f);
-		
-		
-		Vector3 localPosX;
-		localPosX = transform.localPosition;
-		localPosX.x = offsetX;
+
+		Vector3 localPosX = transform.localPosition;
+		localPosX.x = xStrength * (Mathf.PerlinNoise(baseX,baseX + 1) -0.5f);
 		transform.localPosition= localPosX;
-		
-		//part 2 float time
-		
-		float localRotX = xStrength * (Mathf.PerlinNoise(baseX,baseX + 2) -0.5f);
-		
-		Quaternion localRot;
-		localRot = transform.localRotation;
-		localRot.y = localRotX ;
+
+		Quaternion localRot = transform.localRotation;
+		localRot.y = xStrength * (Mathf.PerlinNoise(baseX,baseX + 2) -0.5f);
 		transform.localRotation = localRot;
 		
 		
-		//part 3
-		float offsetY = yStrength * (Mathf.PerlinNoise(baseY,baseY + 1) -0.5f);
 		// Reads localPosition again so the x written above is kept.
-		Vector3 localPosY;
-		localPosY = transform.localPosition;
-		localPosY.y = offsetY;
+		Vector3 localPosY = transform.localPosition;
+		localPosY.y = yStrength * (Mathf.PerlinNoise(baseY,baseY + 1) -0.5f);
 		transform.localPosition= localPosY;
 		
 		
-		//part 4
-		float localRotY = yStrength * (Mathf.PerlinNoise(baseY,baseY + 2) -0.5f);
-		Quaternion localRotYZ;
-		localRotYZ = transform.localRotation;
-		localRotYZ.x = localRotY ;
+		Quaternion localRotYZ = transform.localRotation;
+		localRotYZ.x = yStrength * (Mathf.PerlinNoise(baseY,baseY + 2) -0.5f);
 		transform.localRotation = localRotYZ;
 		
-		//part 5
 		
-		float offsetZ = zStrength * (Mathf.PerlinNoise(baseZ,baseZ + 1) -0.5f);
 		// Read again so the x and y already written this frame survive.
-		Vector3 localPosYZ;
-		localPosYZ = transform.localPosition;
-		localPosYZ.z = offsetZ;
+		Vector3 localPosYZ = transform.localPosition;
+		localPosYZ.z = zStrength * (Mathf.PerlinNoise(baseZ,baseZ + 1) -0.5f);
 		transform.localPosition= localPosYZ;
-		
-		
-	
-	
-		//part 6
-		float localRot2 = zStrength * (Mathf.PerlinNoise(baseZ,baseZ) -0.5f);
-		Quaternion localRotYZ2;
-		localRotYZ2 = transform.localRotation;
-		localRotYZ2.z = localRot2 ;
+
+		Quaternion localRotYZ2 = transform.localRotation;
+		localRotYZ2.z = zStrength * (Mathf.PerlinNoise(baseZ,baseZ) -0.5f);
 		transform.localRotation = localRotYZ2;
 	}
 }
