@@ -33,10 +33,9 @@ public class Bug : MonoBehaviour {
 		// Falling 50 behind the frog moves it 100 ahead.
 		if (this.transform.position.x < frog.transform.position.x -50)
 		{
-			float temp = frog.transform.position.x + 100;
-			Vector3 posTransfrom = this.transform.position;
-			posTransfrom.x = temp;
-			this.transform.position = posTransfrom;         
+			Vector3 pos = this.transform.position;
+			pos.x = frog.transform.position.x + 100;
+			this.transform.position = pos;         
 		}
 
 
@@ -46,10 +45,9 @@ public class Bug : MonoBehaviour {
 		// counted twice at once.
 		if (other.gameObject.tag == "MouthTrigger"){
 			frogScript.bugs = frogScript.bugs +1;
-			float temp = this.transform.position.x + 50;
-			Vector3 posTransfrom = this.transform.position;
-			posTransfrom.x = temp;
-			this.transform.position = posTransfrom; 
+			Vector3 pos = this.transform.position;
+			pos.x = this.transform.position.x + 50;
+			this.transform.position = pos; 
             yumBugsEVENT.Invoke();
         }
 	}
@@ -65,22 +63,19 @@ public class Bug : MonoBehaviour {
 	}
 	public void Buzzing(){
 		// Points the bug along its travel direction.
-		float temp = Mathf.Atan2(rb.velocity.y, rb.velocity.x) * Mathf.Rad2Deg;
-		Vector3 posTransfrom = this.transform.eulerAngles;
-		posTransfrom.z = temp;
-		this.transform.eulerAngles = posTransfrom;
+		Vector3 angles = this.transform.eulerAngles;
+		angles.z = Mathf.Atan2(rb.velocity.y, rb.velocity.x) * Mathf.Rad2Deg;
+		this.transform.eulerAngles = angles;
 
 		// x speed is random1, 1 to 10 once Rand has run, so each bug keeps its own pace.
-		temp = random1;
-		Vector3 posRB = rb.velocity;
-		posRB.x = temp;
-		rb.velocity = posRB;
+		Vector3 velocity = rb.velocity;
+		velocity.x = random1;
+		rb.velocity = velocity;
 
 		// Perlin noise and random2 vary the vertical bob between bugs.
-		temp = Mathf.Sin(-Time.time + random2 + Mathf.PerlinNoise(Time.time + random2 , Time.time ) );
-		posRB = rb.velocity;
-		posRB.y = temp ;
-		rb.velocity = posRB;
+		velocity = rb.velocity;
+		velocity.y = Mathf.Sin(-Time.time + random2 + Mathf.PerlinNoise(Time.time + random2 , Time.time ) );
+		rb.velocity = velocity;
 	}
 
 }

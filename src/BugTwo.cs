@@ -23,22 +23,19 @@ public class BugTwo : MonoBehaviour {
 		// Limits are re-rolled per check, so the recycle point varies each frame.
 		if (this.transform.position.x < frog.transform.position.x - Random.Range(60, 100))
 		{
-			float temp = frog.transform.position.x + Random.Range(50, 100);
-			Vector3 posTransfrom = this.transform.position;
-			posTransfrom.x = temp;
-			this.transform.position = posTransfrom;         
+			Vector3 pos = this.transform.position;
+			pos.x = frog.transform.position.x + Random.Range(50, 100);
+			this.transform.position = pos;         
 		}
 		if (this.transform.position.x > frog.transform.position.x + Random.Range(60, 100))
 		{
-			float temp = frog.transform.position.x - Random.Range(50, 100);
-			Vector3 posTransfrom = this.transform.position;
-			posTransfrom.x = temp;
-			this.transform.position = posTransfrom;         
+			Vector3 pos = this.transform.position;
+			pos.x = frog.transform.position.x - Random.Range(50, 100);
+			this.transform.position = pos;         
 		}
-		float temp2 = Mathf.Atan2(rb.velocity.y, rb.velocity.x) * Mathf.Rad2Deg;
-		Vector3 posTransfrom2 = this.transform.eulerAngles;
-		posTransfrom2.z = temp2;
-		this.transform.eulerAngles = posTransfrom2;
+		Vector3 angles = this.transform.eulerAngles;
+		angles.z = Mathf.Atan2(rb.velocity.y, rb.velocity.x) * Mathf.Rad2Deg;
+		this.transform.eulerAngles = angles;
 		
 		// Below 0.5 it adds upward force to climb back.
 		if (this.transform.position.y < 0.5f){Below();}else{Above();}
@@ -49,37 +46,32 @@ public class BugTwo : MonoBehaviour {
 		// Counts only while bugs is not below zero, so a frog with none can still eat.
 		if (other.gameObject.tag == "MouthTrigger" && frogScript.bugs >=0){
 			frogScript.bugs = frogScript.bugs +1;
-			float temp = this.transform.position.x + Random.Range(45, 100);
-			Vector3 posTransfrom = this.transform.position;
-			posTransfrom.x = temp;
-			this.transform.position = posTransfrom; 
+			Vector3 pos = this.transform.position;
+			pos.x = this.transform.position.x + Random.Range(45, 100);
+			this.transform.position = pos; 
 			yumBugsEVENT.Invoke();
 		}
 	}
 	
 	public void Above(){
-		float temp = xSpeed + random.x;
-		Vector3 posRB = rb.velocity;
-		posRB.x  = temp;
-		rb.velocity = posRB;
+		Vector3 velocity = rb.velocity;
+		velocity.x  = xSpeed + random.x;
+		rb.velocity = velocity;
 		
 		// Period grows with wavySpeed plus random.y; zero for both divides by zero.
-		temp = Mathf.Sin(Time.time / (wavySpeed + random.y) ) * yHeight;
-		posRB = rb.velocity;
-		posRB.y = temp ;
-		rb.velocity = posRB;
+		velocity = rb.velocity;
+		velocity.y = Mathf.Sin(Time.time / (wavySpeed + random.y) ) * yHeight;
+		rb.velocity = velocity;
 	}
 
 	public void Below(){
-		float temp = xSpeed + random.x;
-		Vector3 posRB = rb.velocity;
-		posRB.x  = temp;
-		rb.velocity = posRB;
+		Vector3 velocity = rb.velocity;
+		velocity.x  = xSpeed + random.x;
+		rb.velocity = velocity;
 		
-		temp = Mathf.Sin(Time.time / (wavySpeed + random.y) ) * yHeight;
-		posRB = rb.velocity;
-		posRB.y = temp ;
-		rb.velocity = posRB;
+		velocity = rb.velocity;
+		velocity.y = Mathf.Sin(Time.time / (wavySpeed + random.y) ) * yHeight;
+		rb.velocity = velocity;
 
 		// Velocity is set first, so this push only shows in the next physics step.
 		rb.AddForce(0, 60, 0, ForceMode.Force);

@@ -47,13 +47,11 @@ public class WritingFaderUI : MonoBehaviour {
 		pos = rect.transform.localPosition.x;
 
 
-		float f;
 		// World x is linear in progress: with offset 0.5 and m 100, percentage 0.5 puts it at x =
 		// 100.
-		f = (percentage + offset)*m;
-		var t = rect.transform.position;
-		t.x = f;
-		rect.transform.position = t;
+		var position = rect.transform.position;
+		position.x = (percentage + offset)*m;
+		rect.transform.position = position;
 
 	}
 }

@@ -19,13 +19,11 @@ public class ao : MonoBehaviour {
 	/// </summary>
 	public virtual void YumFlash () {
 		t += Time.deltaTime;
-		float val = t;
 		var scale = transform.localScale;
-		scale.x = val;
+		scale.x = t;
 		transform.localScale = scale;
-		val = t;
 		scale = transform.localScale;
-		scale.y = val;
+		scale.y = t;
 		transform.localScale = scale;
 	}
 }

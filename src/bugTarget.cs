@@ -23,14 +23,12 @@ public class bugTarget : MonoBehaviour {
 	public virtual void Update () {
 
 		// Sine from -1 to 1 sways x by up to ±randomX.
-		var val = Mathf.Sin(Time.time) * randomX;
-		var t = transform.localPosition;
-		t.x = val;
-		transform.localPosition = t;
+		var pos = transform.localPosition;
+		pos.x = Mathf.Sin(Time.time) * randomX;
+		transform.localPosition = pos;
 		// Adding 1 keeps y between 0 and 2 * randomY, so it never goes below the parent origin.
-		val =(Mathf.Sin(Time.time)+1) * randomY;
-		t = transform.localPosition;
-		t.y = val;
-		transform.localPosition = t;
+		pos = transform.localPosition;
+		pos.y = (Mathf.Sin(Time.time)+1) * randomY;
+		transform.localPosition = pos;
 	}
 }

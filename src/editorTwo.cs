@@ -11,10 +11,9 @@ public class editorTwo : MonoBehaviour {
 	// Use this for initialization
 	public virtual void Start () {
 		// Resets the camera to x 0 on start, so the timeline starts at 0.
-		var val = 0;
-        var t = renderCam.position;
-        t.x = val;
-        renderCam.position = t;
+        var pos = renderCam.position;
+        pos.x = 0;
+        renderCam.position = pos;
 
 	}
 	

@@ -27,16 +27,14 @@ public class groundZero : MonoBehaviour {
 	/// Only one step per frame; a big jump is caught up over several frames.
 	/// </summary>
 	public virtual void Jump () {
-        var val = transform.position.x + 600;
-        var t = transform.position;
-        t.x = val;
-        transform.position = t;
+        var pos = transform.position;
+        pos.x = transform.position.x + 600;
+        transform.position = pos;
 	}
 
     public virtual void JumpBack () {
-        var val = transform.position.x - 600;
-        var t = transform.position;
-        t.x = val;
-        transform.position = t;
+        var pos = transform.position;
+        pos.x = transform.position.x - 600;
+        transform.position = pos;
     }
 }

@@ -19,10 +19,9 @@ public class groundZeroStory : MonoBehaviour {
 	/// Scrolls left at speed units per second and wraps once past -offset.
 	/// </summary>
 	public virtual void X () {
-        var val = transform.localPosition.x - Time.smoothDeltaTime *speed;
-        var t = transform.localPosition;
-        t.x = val;
-        transform.localPosition = t;
+        var pos = transform.localPosition;
+        pos.x = transform.localPosition.x - Time.smoothDeltaTime *speed;
+        transform.localPosition = pos;
 
         if (transform.localPosition.x < -offset)
             JumpX();
@@ -32,10 +31,9 @@ public class groundZeroStory : MonoBehaviour {
 	/// Y uses world position, while X uses local position.
 	/// </summary>
 	public virtual void Y () {
-		var val = transform.position.y - Time.smoothDeltaTime *speed;
-        var t = transform.position;
-        t.y = val;
-        transform.position = t;
+        var pos = transform.position;
+        pos.y = transform.position.y - Time.smoothDeltaTime *speed;
+        transform.position = pos;
 
         if (transform.position.y < -offset)
             JumpY();
@@ -46,16 +44,14 @@ public class groundZeroStory : MonoBehaviour {
 	/// Moves back by 2 * offset: with offset 50, x -50.1 becomes 49.9, giving seamless looping.
 	/// </summary>
 	public virtual void JumpX () {
-        var val = transform.localPosition.x + offset *2;
-        var t = transform.localPosition;
-        t.x = val;
-        transform.localPosition = t;
+        var pos = transform.localPosition;
+        pos.x = transform.localPosition.x + offset *2;
+        transform.localPosition = pos;
 	}
 
     public virtual void JumpY () {
-        var val = transform.position.y + offset *2;
-        var t = transform.position;
-        t.y = val;
-        transform.position = t;
+        var pos = transform.position;
+        pos.y = transform.position.y + offset *2;
+        transform.position = pos;
     }
 }

@@ -47,12 +47,9 @@ public class letterboxing : MonoBehaviour {
 			while(f > 0){
         	// f can drop slightly below 0 on the last step.
         	f -= Time.deltaTime /s;
-        	var val = f;
-        	rectUpper.localScale = new Vector3(rectUpper.localScale.x, val, rectUpper.localScale.z);
-        	val = f;
-			rectLower.localScale = new Vector3(rectLower.localScale.x, val, rectLower.localScale.z);
-			val = f;
-			text.color = new Color(text.color.r, text.color.g, text.color.b, val);
+        	rectUpper.localScale = new Vector3(rectUpper.localScale.x, f, rectUpper.localScale.z);
+			rectLower.localScale = new Vector3(rectLower.localScale.x, f, rectLower.localScale.z);
+			text.color = new Color(text.color.r, text.color.g, text.color.b, f);
 
 			yield return null; 
     		}
@@ -63,13 +60,10 @@ public class letterboxing : MonoBehaviour {
 			// Grows the bars back over s seconds; endText shows only after NoFood.
 			while(f < 1){
         	f += Time.deltaTime /s;
-        	var val = f;
-        	rectUpper.localScale = new Vector3(rectUpper.localScale.x, val, rectUpper.localScale.z);
-        	val = f;
-			rectLower.localScale = new Vector3(rectLower.localScale.x, val, rectLower.localScale.z);
+        	rectUpper.localScale = new Vector3(rectUpper.localScale.x, f, rectUpper.localScale.z);
+			rectLower.localScale = new Vector3(rectLower.localScale.x, f, rectLower.localScale.z);
 			if(noFood == true){
-			val = f;
-			endText.color = new Color(endText.color.r, endText.color.g, endText.color.b, val);
+			endText.color = new Color(endText.color.r, endText.color.g, endText.color.b, f);
 			}
 			yield return null; 
     		}

@@ -12,9 +12,8 @@ public class lift : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () {
 // Drifts right at one unit per second.
-var val = transform.position.x + Time.deltaTime;
-        var t = transform.position;
-        t.x = val;
-        transform.position = t;
+        var pos = transform.position;
+        pos.x = transform.position.x + Time.deltaTime;
+        transform.position = pos;
 	}
 }

@@ -36,27 +36,24 @@ public class movingObject : MonoBehaviour {
 	public virtual void PositionX()
 	{
 		// Time modulo delay loops it: with speed 0.8 and delay 1, it restarts every 1.25 s.
-		var val = Mathf.Lerp (start, end, Time.time * speed % delay);
-		var t = transform.localPosition;
-		t.x = val;
-		transform.localPosition = t;
+		var pos = transform.localPosition;
+		pos.x = Mathf.Lerp (start, end, Time.time * speed % delay);
+		transform.localPosition = pos;
 	}
 
 	public virtual void PositionY()
 	{
 		// Not looped: after 1/speed seconds it stays at end.
-		var val = Mathf.Lerp (start, end, Time.time * speed);
-		var t = transform.position;
-		t.y = val;
-		transform.position = t;
+		var pos = transform.position;
+		pos.y = Mathf.Lerp (start, end, Time.time * speed);
+		transform.position = pos;
 	}
 
 	public virtual void PositionZ()
 	{
-		var val = Mathf.Lerp (start, end, Time.time * speed);
-		var t = transform.position;
-		t.z = val;
-		transform.position = t;
+		var pos = transform.position;
+		pos.z = Mathf.Lerp (start, end, Time.time * speed);
+		transform.position = pos;
 	}
 
 	

@@ -28,10 +28,9 @@ public class movingObjectWhaleAbove : MonoBehaviour {
 
 		// Exact equality works because Lerp returns end once t ≥ 1.
 		if(transform.localPosition.x == end){
-			var val = start;
-			var t = transform.localPosition;
-			t.x = val;
-			transform.localPosition = t;
+			var pos = transform.localPosition;
+			pos.x = start;
+			transform.localPosition = pos;
 		}
 
 	}
@@ -44,9 +43,8 @@ public class movingObjectWhaleAbove : MonoBehaviour {
 
 	public virtual void GO(){
 		t += Time.deltaTime *speed;
-		var val = Mathf.Lerp (start, end, t);
 		var pos = transform.localPosition;
-		pos.x = val;
+		pos.x = Mathf.Lerp (start, end, t);
 		transform.localPosition = pos;
 	}
 }

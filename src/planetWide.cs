@@ -15,10 +15,8 @@ public class planetWide : MonoBehaviour
 	public virtual void Update ()
 	{
 		// Uses rot from the previous frame, because rot is updated below.
-		float value = rot;
-		Quaternion localRot;
-		localRot = transform.localRotation;
-		localRot.z =	 value;
+		Quaternion localRot = transform.localRotation;
+		localRot.z =	 rot;
 		transform.localRotation = localRot;
 		
 		

@@ -27,32 +27,23 @@ public class propeller : MonoBehaviour
 	public virtual void Clicked ()
 	{
 		// This sets an angle, not a rate: frogSpeed 2 gives 120 degrees.
-		float clickedSpeed = frog.frogSpeed * 60;
-
-		Vector3 localRot;
-		localRot = transform.localEulerAngles;
-		localRot.y = clickedSpeed;
+		Vector3 localRot = transform.localEulerAngles;
+		localRot.y = frog.frogSpeed * 60;
 		transform.localEulerAngles = localRot;
 	}
 
 	public virtual void UnClicked ()
 	{
 		// Same angle rule at a smaller factor: frogSpeed 2 gives 8 degrees.
-		float clickedSpeed = frog.frogSpeed * 4;
-
-		Vector3 localRot;
-		localRot = transform.localEulerAngles;
-		localRot.y = clickedSpeed;
+		Vector3 localRot = transform.localEulerAngles;
+		localRot.y = frog.frogSpeed * 4;
 		transform.localEulerAngles = localRot;
 	}
 
 	public virtual void End ()
 	{
-		float clickedSpeed = Time.time * 5000;
-
-		Vector3 localRot;
-		localRot = transform.localEulerAngles;
-		localRot.y = clickedSpeed;
+		Vector3 localRot = transform.localEulerAngles;
+		localRot.y = Time.time * 5000;
 		transform.localEulerAngles = localRot;
 	}
 }

@@ -29,32 +29,23 @@ public class propellerTandem : MonoBehaviour
 	public virtual void Clicked ()
 	{
 		// The angle comes from speed, not from time: frogSpeed 3 gives 180 degrees.
-		float clickedSpeed = frog.frogSpeed * 60;
-
-		Vector3 localRot;
-		localRot = transform.localEulerAngles;
-		localRot.y = clickedSpeed;
+		Vector3 localRot = transform.localEulerAngles;
+		localRot.y = frog.frogSpeed * 60;
 		transform.localEulerAngles = localRot;
 	}
 
 	public virtual void UnClicked ()
 	{
-		float clickedSpeed = frog.frogSpeed * 4;
-
-		Vector3 localRot;
-		localRot = transform.localEulerAngles;
-		localRot.y = clickedSpeed;
+		Vector3 localRot = transform.localEulerAngles;
+		localRot.y = frog.frogSpeed * 4;
 		transform.localEulerAngles = localRot;
 	}
 
 	public virtual void End ()
 	{
 		// The angle grows with elapsed time, so it keeps turning while the ending plays.
-		float clickedSpeed = Time.time * 5000;
-
-		Vector3 localRot;
-		localRot = transform.localEulerAngles;
-		localRot.y = clickedSpeed;
+		Vector3 localRot = transform.localEulerAngles;
+		localRot.y = Time.time * 5000;
 		transform.localEulerAngles = localRot;
 	}
 }

@@ -12,10 +12,8 @@ public class radial : MonoBehaviour
 	public void LateUpdate ()
 	{
 		// Linear follow: Scale 0.5, Offset 10 and y 100 give 60.
-		float value = rect.anchoredPosition.y * Scale + Offset;
-		Vector2 localRot;
-		localRot = rectself.anchoredPosition;	
-		localRot.y = value;
-		rectself.anchoredPosition = localRot;
+		Vector2 anchoredPosition = rectself.anchoredPosition;
+		anchoredPosition.y = rect.anchoredPosition.y * Scale + Offset;
+		rectself.anchoredPosition = anchoredPosition;
 	}
 }

@@ -29,30 +29,22 @@ public class scrollfader : MonoBehaviour
 		}
 		
 		// x is set every frame, whichever branch ran.
-		float rectCurve = curve.Evaluate(bezier.t) + offset;
-		Vector3 localPos;
-		localPos = rect.transform.localPosition;
-		localPos.x = rectCurve;
+		Vector3 localPos = rect.transform.localPosition;
+		localPos.x = curve.Evaluate(bezier.t) + offset;
 		rect.transform.localPosition = localPos;
 	}
 
 	public virtual void Scroll ()
 	{
-		float scrollvalue = scroller.actScrollValue;
-		float value = anim.Evaluate (scrollvalue);
-
-		Color color;
-		color = image.color;	
-		color.a = value;
+		Color color = image.color;
+		color.a = anim.Evaluate (scroller.actScrollValue);
 		image.color = color;
 	}
 
 	public virtual void Slide ()
 	{
-		float curvevalue = curveFade.Evaluate (bezier.t);
-		Color color;
-		color = image.color;	
-		color.a = curvevalue;
+		Color color = image.color;
+		color.a = curveFade.Evaluate (bezier.t);
 		image.color = color;
 	}
 }

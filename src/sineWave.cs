@@ -16,16 +16,13 @@ public class sineWave : MonoBehaviour
 	public virtual void Update ()
 	{
 		//sin y
-		float rot = size * Mathf.Sin (Time.time * speedY) + offsetY;
-		Vector3 localRot;
-		localRot = transform.localPosition;
-		localRot.y = (rot);
-		transform.localPosition = localRot;
+		Vector3 localPos = transform.localPosition;
+		localPos.y = size * Mathf.Sin (Time.time * speedY) + offsetY;
+		transform.localPosition = localPos;
 
 		//sin x
-		float rot2 = size * Mathf.Sin (Time.time * speedX) + offsetX;
-		localRot = transform.localPosition;
-		localRot.x = (rot2);
-		transform.localPosition = localRot;
+		localPos = transform.localPosition;
+		localPos.x = size * Mathf.Sin (Time.time * speedX) + offsetX;
+		transform.localPosition = localPos;
 	}
 }

@@ -22,11 +22,9 @@ public class spriteFadeOut : MonoBehaviour
 		sprite = GetComponent<SpriteRenderer>();
 		
 		// Uses last frame's fade: fade 0 is opaque, fade 1 is invisible.
-		float val1 = -fade + 1;
-		Color temp;
-		temp = sprite.color;
-		temp.a = val1;	
-		sprite.color = temp;
+		Color color = sprite.color;
+		color.a = -fade + 1;	
+		sprite.color = color;
 		
 		// startTime 5, speed 2 and runtime 6 give fade 0.5.
 		fade = (editor.runtime - startTime) / speed;

@@ -16,11 +16,9 @@ public class textFadeIn : MonoBehaviour
 	public virtual void LateUpdate ()
 	{
 		// Curve input is seconds since the current key, so 0 at the key itself.
-		float value = curve.Evaluate (runtime.runtime - text.fadeIn[text.show]);
-		Color temp;
-		temp = mesh.color;
-		temp.a = value;
-		mesh.color = temp;
+		Color color = mesh.color;
+		color.a = curve.Evaluate (runtime.runtime - text.fadeIn[text.show]);
+		mesh.color = color;
 		
 		test = curve.Evaluate (runtime.runtime - text.fadeIn[text.show]);
 	}
