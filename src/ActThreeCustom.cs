@@ -14,11 +14,9 @@ public class ActThreeCustom : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 				
-		float currentHeight;
-		
 		// Lerp clamps, so height stays at from before o and reaches to at o plus speed; speed 0
 		// divides by zero.
-		currentHeight = Mathf.Lerp (from, to, (editor.runtime- o)/speed);
+		float currentHeight = Mathf.Lerp (from, to, (editor.runtime- o)/speed);
 		Vector3 pos = this.transform.position;
 		pos.y = currentHeight;
 		this.transform.position = pos;

@@ -34,10 +34,8 @@ public class AdvancedFadeUI : MonoBehaviour
 		while (i < 1)
 		{
 			i += step * Time.deltaTime;
-			Color tempColor;
-			var a = Mathf.Lerp(start, end, i);
-			tempColor = spriteObject.color;
-			tempColor.a = a;
+			Color tempColor = spriteObject.color;
+			tempColor.a = Mathf.Lerp(start, end, i);
 			spriteObject.color = tempColor;
 			yield return null;
 		}

@@ -91,10 +91,9 @@ public class DraggingScript : MonoBehaviour {
 		velocity = Mathf.Lerp(velocity, 0, t);
 		//chheck control to veloctiy
 		control += velocity + over;
-		float x =  renderCam.position.x;
 		// The ray camera follows only while not dragging, so screen-to-world mapping stays fixed
 		// during a drag.
-		rayCam.transform.position = new Vector3(x, rayCam.transform.position.y, rayCam.transform.position.z);
+		rayCam.transform.position = new Vector3(renderCam.position.x, rayCam.transform.position.y, rayCam.transform.position.z);
 	}
 	
 	public void PauseSwitch(){

@@ -25,9 +25,8 @@ public class Flicker : MonoBehaviour
         color.a = newAlpha;
         sprite.color = color;
       // Width is 2 plus noise, so with PerlinNoise mostly in 0..1 it stays near 2 to 3.
-      float scale = 2 + noise;
         Vector3 transformScale = transform.localScale;
-        transformScale.x = scale;
+        transformScale.x = 2 + noise;
         transform.localScale = transformScale;
     }
 

@@ -47,7 +47,7 @@ public class SmoothLookAt : MonoBehaviour
 
 	public void Casual()
 	{
-	   Quaternion rotation2 = Quaternion.LookRotation(targetCASUAL.position - transform.position, up);
-	   transform.rotation = Quaternion.Slerp(transform.rotation, rotation2, Time.deltaTime * damping);
+	   Quaternion rotation = Quaternion.LookRotation(targetCASUAL.position - transform.position, up);
+	   transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * damping);
 	}
 }
