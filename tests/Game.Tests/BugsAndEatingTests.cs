@@ -22,7 +22,7 @@ public class BugsAndEatingTests : Scene
         var look = Add<SmoothLookAt>(); look.looking = head; look.editor = editor; look.up = Vector3.up;
         look.targetCASUAL = Obj("Casual", 0, 0, 10).transform;
         var mouth = Add<MouthTrigger>("Mouth");
-        var flash = Add<ao>();
+        var flash = Add<YumFlashScale>();
         var bug = Add<Bug>("Bug"); bug.gameObject.tag = "Bugs"; bug.frog = frog.gameObject; bug.frogScript = frog;
         bug.rb = bug.gameObject.AddComponent<Rigidbody>(); bug.rb.isKinematic = true;
         var bugCollider = bug.gameObject.AddComponent<Collider>();

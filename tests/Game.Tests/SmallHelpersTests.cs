@@ -70,7 +70,7 @@ public class SmallHelpersTests : Scene
         Console.SetOut(output);
         try
         {
-            Add<ar>().facebook();
+            Add<FacebookLink>().facebook();
             Add<SocialLinks>().twitter();
             Add<Flewnstory>().website();
         }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class ar : MonoBehaviour {
+public class FacebookLink : MonoBehaviour {
     /// <summary>
     /// Opens an external page in the system browser.
     /// </summary>

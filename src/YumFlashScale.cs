@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class ao : MonoBehaviour {
+public class YumFlashScale : MonoBehaviour {
     public float t;
 
 
