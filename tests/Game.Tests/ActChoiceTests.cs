@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>J14: scrolling the act list snaps to an act and shows, masks and highlights its buttons.</summary>
+/// <summary>Scrolling the act list snaps to an act and shows, masks and highlights its buttons.</summary>
 public class ActChoiceTests : Scene
 {
     static scrollDamper Damper(float position)

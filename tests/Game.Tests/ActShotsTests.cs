@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J8: an act's runtime follows the driver and shows the shot between its cuts.</summary>
+/// <summary>An act's runtime follows the driver and shows the shot between its cuts.</summary>
 public class ActShotsTests : Scene
 {
     static T Shots<T>(T editor, int cuts) where T : Component

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J19: bugs fly around the frog, its head turns to them, and its mouth eats them.</summary>
+/// <summary>Bugs fly around the frog, its head turns to them, and its mouth eats them.</summary>
 public class BugsAndEatingTests : Scene
 {
     static Collider Tagged(string tag, float x = 0)

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J23: what the camera sees picks colours, frames, positions and sizes by where it stands on screen.</summary>
+/// <summary>What the camera sees picks colours, frames, positions and sizes by where it stands on screen.</summary>
 public class CameraSeesTests : Scene
 {
     public CameraSeesTests()

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J21: the cameras follow the frog, or the pair of fliers, with damping, and face them.</summary>
+/// <summary>The cameras follow the frog, or the pair of fliers, with damping, and face them.</summary>
 public class CamerasTests : Scene
 {
     static bool Faces(Component cam, Transform target) =>

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>J20: the letterbox opens and closes around the cinematics, and the cinema targets frame them.</summary>
+/// <summary>The letterbox opens and closes around the cinematics, and the cinema targets frame them.</summary>
 public class CinematicsTests : Scene
 {
     [Fact]

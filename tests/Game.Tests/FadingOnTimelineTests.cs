@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>J10: sprites, texts, the screen and the sun fade and tint as the story time passes.</summary>
+/// <summary>Sprites, texts, the screen and the sun fade and tint as the story time passes.</summary>
 public class FadingOnTimelineTests : Scene
 {
     static T Sprite<T>(editorTwo timeline) where T : Component, new()

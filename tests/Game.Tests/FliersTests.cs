@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J18: the fliers push up while pressed, spin their propellers, land, skid and throw dust.</summary>
+/// <summary>The fliers push up while pressed, spin their propellers, land, skid and throw dust.</summary>
 public class FliersTests : Scene
 {
     static float Spin(Component propeller) => propeller.transform.localEulerAngles.y;

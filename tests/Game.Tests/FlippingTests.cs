@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J11: things flip over once the story time or the camera's height passes their mark.</summary>
+/// <summary>Things flip over once the story time or the camera's height passes their mark.</summary>
 public class FlippingTests : Scene
 {
     static bool FlippedX(Component c) => c.transform.localRotation.x > 0.99f;

@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>J16: a flying level opens, flies, ends for want of food or fades into the next level.</summary>
+/// <summary>A flying level opens, flies, ends for want of food or fades into the next level.</summary>
 public class FlyingLevelTests : Scene
 {
     int started, noFood, ending;

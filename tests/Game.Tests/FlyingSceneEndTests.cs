@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>J5: a flying scene fades out once the frog reaches its end and loads the next build index.</summary>
+/// <summary>A flying scene fades out once the frog reaches its end and loads the next build index.</summary>
 public class FlyingSceneEndTests : Scene
 {
     static SceneLoaderFLYS Loader()

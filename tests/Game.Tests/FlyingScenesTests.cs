@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>J17: a flying level's scene, sky colour and sun follow its settings and the frog.</summary>
+/// <summary>A flying level's scene, sky colour and sun follow its settings and the frog.</summary>
 public class FlyingScenesTests : Scene
 {
     static readonly Color red = new Color(1, 0, 0, 1);

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>J15: UI pieces follow another rect, the driver, the pointer or the touch.</summary>
+/// <summary>UI pieces follow another rect, the driver, the pointer or the touch.</summary>
 public class FollowingUITests : Scene
 {
     [Fact]

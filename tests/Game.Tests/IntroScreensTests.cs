@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>J2: the intro screens animate, fade and load the first scene.</summary>
+/// <summary>The intro screens animate, fade and load the first scene.</summary>
 public class IntroScreensTests : Scene
 {
     [Fact]

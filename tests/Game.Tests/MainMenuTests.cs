@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>J1: the main menu fades in, chooses the mode and fades out into the chosen act.</summary>
+/// <summary>The main menu fades in, chooses the mode and fades out into the chosen act.</summary>
 public class MainMenuTests : Scene
 {
     static UISceneLoader Menu()

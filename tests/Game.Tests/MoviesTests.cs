@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>J3: a movie plays full screen between scenes, then the next scene of the chosen mode loads.</summary>
+/// <summary>A movie plays full screen between scenes, then the next scene of the chosen mode loads.</summary>
 public class MoviesTests : Scene
 {
     static MonoBehaviour Movie(Type type, int nextLevel, int nextFlyLevel)

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J9: things move, turn and animate as the story time passes them.</summary>
+/// <summary>Things move, turn and animate as the story time passes them.</summary>
 public class MovingOnTimelineTests : Scene
 {
     [Fact]

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using Mixer = UnityEngine.Audio.AudioMixer;
 
-/// <summary>J12: music starts along the way, and the mixer follows pause, play and the water.</summary>
+/// <summary>Music starts along the way, and the mixer follows pause, play and the water.</summary>
 public class MusicAndMixerTests : Scene
 {
     static float Get(Mixer mixer, string name) { mixer.GetFloat(name, out float v); return v; }

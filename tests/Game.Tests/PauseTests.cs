@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>J13: pausing slows the clock nearly to a stop and slides the drawer and panels out.</summary>
+/// <summary>Pausing slows the clock nearly to a stop and slides the drawer and panels out.</summary>
 public class PauseTests : Scene
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J22: ground, animals, balloons and props move, loop, sway and turn around the frog.</summary>
+/// <summary>Ground, animals, balloons and props move, loop, sway and turn around the frog.</summary>
 public class SceneryMotionTests : Scene
 {
     [Fact]

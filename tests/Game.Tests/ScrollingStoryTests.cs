@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J6: dragging scrolls the story's camera, with a throw and a pull back past 0.</summary>
+/// <summary>Dragging scrolls the story's camera, with a throw and a pull back past 0.</summary>
 public class ScrollingStoryTests : Scene
 {
     static DraggingScript Dragging(editorTwo timeline)

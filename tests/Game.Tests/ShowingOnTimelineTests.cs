@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J7: objects, scripts, texts and music show and hide as the story time passes them.</summary>
+/// <summary>Objects, scripts, texts and music show and hide as the story time passes them.</summary>
 public class ShowingOnTimelineTests : Scene
 {
     [Fact]

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>J24: small helpers measure, switch, remap, keep objects across loads and open the game's pages.</summary>
+/// <summary>Small helpers measure, switch, remap, keep objects across loads and open the game's pages.</summary>
 public class SmallHelpersTests : Scene
 {
     [Fact]

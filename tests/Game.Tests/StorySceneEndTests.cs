@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>J4: a story scene fades out once story time passes its end and loads the next scene.</summary>
+/// <summary>A story scene fades out once story time passes its end and loads the next scene.</summary>
 public class StorySceneEndTests : Scene
 {
     static SceneLoader Loader(editorTwo timeline)
